@@ -163,10 +163,10 @@ namespace ClassLib_AutoDataProcessing
 
                         // Opens the log a second time to collect error lines and flags.
                         RunStatus status = DetermineLogErrorStatus(logFiles[i].FullName, out errors,
+                                                                            out criticalError,
                                                                             out inputError,
                                                                             out generationError,
-                                                                            out individualError,
-                                                                            out criticalError);
+                                                                            out individualError);
                         clsResultHolder rh = new clsResultHolder(rawAssociatedWithLog, status, logFiles[i],
                                                                             errors, 
                                                                             inputError,
@@ -369,7 +369,7 @@ namespace ClassLib_AutoDataProcessing
                     {
                         if (tempString.Contains(key))
                         {
-                            if (RunStatus.OK != status)
+                            if (RunStatus.FAIL != status)
                             {
                                 status = BatchErrorExpert.ErrorLevel[key];
                             }
