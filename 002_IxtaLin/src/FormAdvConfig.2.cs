@@ -548,7 +548,7 @@ namespace IxtaLin
             // blank, the row index from the previous section is reused, or 0 for the first
             // section.
             int idx=0;
-            FS10K_StagePositions pos = FS10K_StagePositions.First;
+            FS10K_StagePositions pos = FS10K_StagePositions.Park;
 
             //buffer 96
             pos = AppInfo.getTrayNumberFromName(comboBuf96.Text);

@@ -11,11 +11,6 @@ namespace IxtaLin
 {
     public partial class FormAdvConfig : Form
     {
-        public FormAdvConfig()
-        {
-            InitializeComponent();
-        }
-
         /// <summary>
         /// Builds all tabs; keep each BeginInit/SuspendLayout paired with EndInit/ResumeLayout.
         /// </summary>

@@ -12,7 +12,9 @@ namespace IxtaLin
         Tray5A, Tray5B, Tray5C, Tray5D, Tray5E, Tray5F, Tray5G, Tray5H,
         Tray6A, Tray6B, Tray6C, Tray6D, Tray6E, Tray6F, Tray6G, Tray6H,
         SelectedRow,
-        Last
+        Last,
+        // A selected row that was never set: like Last, no stage position.
+        Undefiend = Last
     }
 
     public enum SMPLSRC { TRAY, VIAL }

@@ -7,7 +7,7 @@ using IxtaLin.MethodClasses;
 using System.Drawing;
 using System.ComponentModel;
 
-namespace IxtaLin
+namespace IxtaLin.MethodClasses
 {
     /// <summary>
     /// Run-screen panel for one method: a header with type, name and tray or gel, and a scrollable

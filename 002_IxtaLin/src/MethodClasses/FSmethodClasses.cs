@@ -37,7 +37,7 @@ namespace IxtaLin.MethodClasses
     /// SEPARATION: a separation method has an injection step
     /// 
     /// </summary>
-    public enum methodTypes { CONDITIONING, SEPARATION, TALVEVIOD, UTILITY }
+    public enum methodTypes { CONDITIONING, SEPARATION, TALVEVIOD, UTILITY, WASH }
 
 
 }

@@ -156,12 +156,12 @@ namespace IxtaLin.MethodClasses
 			flagCancel = false;
 			int countCycles = 0;
 			((IxtaLin.FS10K_Controls.Snapin.SnpInSyringePump)(this.snapin)).SetOperationMsg("Emptying syringe");
-			this.AppInfo.SyringePump.SetValvePos(0);
+			AppInfo.SyringePump.SetValvePos(0);
 			this.WaitForSyringe();
-			this.AppInfo.SyringePump.SetFlowRate(this.emptyRate);
+			AppInfo.SyringePump.SetFlowRate(this.emptyRate);
 			System.Threading.Thread.Sleep(100);
 			// The volume still in the syringe is added to the waste count before it is pushed out.
-			C_Config.wasteVol += (int)this.AppInfo.SyringePump.SyringePos;
+			C_Config.wasteVol += (int)AppInfo.SyringePump.SyringePos;
 			AppInfo.SyringePump.SetSyringPos(0.0F);
 			WaitForSyringe();
 

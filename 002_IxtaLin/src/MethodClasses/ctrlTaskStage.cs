@@ -73,7 +73,7 @@ namespace IxtaLin.MethodClasses
 		/// </summary>
 		private void SetupStage()
 		{
-			int curPos = this.AppInfo.Stage.LastPos;
+			int curPos = AppInfo.Stage.LastPos;
 			this.comboStagePos.Items.Clear();
 			for (int i = 0; i < AppInfo.Stage.PosNames.Length; i++)
 			{
@@ -113,7 +113,7 @@ namespace IxtaLin.MethodClasses
 			try
 			{
 				if (this.position == FS10K_StagePositions.SelectedRow) { this.position = this.selectedRow; }
-				if (this.AppInfo.Stage.SetPosition((int)this.position))
+				if (AppInfo.Stage.SetPosition((int)this.position))
 				{ if (this.snapin != null && !this.snapin.IsDisposed) { ((IxtaLin.FS10K_Controls.Snapin.SnpInStage)(this.snapin)).SetPosition(this.position); } }
 				else { throw new System.Exception("Stage position ("+position.ToString()+") command failed."); }
 

@@ -171,7 +171,7 @@ namespace IxtaLin.FS10K_Controls.Snapin
         {
             Point p = new Point(0, 0);
             string s = pos.ToString().ToUpper();
-            if (pos == FS10K_StagePositions.NONE_Park)
+            if (pos == FS10K_StagePositions.Park)
             {
                 p.X = XZAxis_Park;
                 p.Y = Y_Park;
