@@ -30,6 +30,18 @@ namespace ClassLib_Utilities
             Append(ErrorFile, source + "\t" + message);
         }
 
+        /// <summary>An event of a method's run, tagged with the method's ID.</summary>
+        public static void EventLog(string source, string message, int methodID)
+        {
+            EventLog(source, message + " (method ID " + methodID + ")");
+        }
+
+        /// <summary>An error in a method's run, tagged with the method's ID.</summary>
+        public static void ErrorLog(string source, string message, int methodID)
+        {
+            ErrorLog(source, message + " (method ID " + methodID + ")");
+        }
+
         public static void TxtLog(string path, string message)
         {
             Append(path, message);
