@@ -466,7 +466,7 @@ namespace IxtaLin
             try
             {
                 using (var client = new WebClient())
-                using (var stream = client.OpenRead("http://www.google.com"))
+                using (var stream = client.OpenRead(connectionCheckUrl))
                 {
                     return true;
                 }
