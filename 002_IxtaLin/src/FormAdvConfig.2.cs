@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using ClassLib_FS10K;
 
 using ClassLib_Utilities;
 
@@ -782,7 +781,7 @@ namespace IxtaLin
             SafeSet(numPushPullVol, C_Config.pushPullVol);
             SafeSet(numFillCapTime, C_Config.fillCapTime);
             SafeSet(numCondTime, C_Config.condTime);
-            SafeSet(numFillCapPress, C_Config.fillCapPress);
+            SafeSet(numFillCapPress, (decimal)C_Config.fillCapPress);
             SafeSet(numPullToPress, C_Config.pulldownPSI);
             checkRefillVent.Checked = C_Config.refVentClosed;
             checkPurgeVent.Checked = C_Config.purgeVentClose;

@@ -3,17 +3,9 @@ using System.Windows.Forms;
 using RALMENEX.Utility;
 using ClassLib_AutoDataProcessing;
 using ClassLib_HW.Camera;
-using ClassLib_HW.DeviceBox;
 using ClassLib_HW.Device.Pump;
 using ClassLib_Utilities;
-using ClassLib_HW.Hotel;
-using ClassLib_HW.LSDetector;
-using ClassLib_HW.PullUpPump;
-using ClassLib_HW.RotaryValve;
-using ClassLib_HW.SampleTray;
-using ClassLib_HW.Lamp;
 using ClassLib_HW;
-using ClassLib_HW.TemperatureBox;
 
 namespace IxtaLin
 {

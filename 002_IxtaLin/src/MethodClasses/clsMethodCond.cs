@@ -5,9 +5,7 @@ using System.Globalization;
 
 using RALMENEX.Utility;
 using RALMENEX.Utility.Files;
-using RALMENEX.Utility.Misc;
 
-using ClassLib_HW.RotaryValve;
 using ClassLib_HW.Device.Pump;
 using ClassLib_Utilities;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using ClassLib_HW;
 using ClassLib_Utilities;
-using MethodControlClasses;
 
 namespace IxtaLin.MethodClasses
 {

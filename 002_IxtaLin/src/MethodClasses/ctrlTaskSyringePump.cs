@@ -84,8 +84,8 @@ namespace IxtaLin.MethodClasses
             InitSolutionCombo();
             taskName = TTaskTypes.Pumping.ToString();
             SetParams(emptyResRate, fillResRate, fillCapRate, fillCapPress, fillCapTime, Solution, false, false);
-            numFillCapPress.Maximum = C_Config.maxPressure;
-            numFillCapPress.Minimum = C_Config.minPressure;
+            numFillCapPress.Maximum = (decimal)C_Config.maxPressure;
+            numFillCapPress.Minimum = (decimal)C_Config.minPressure;
             numEmptyRate.Maximum = AppInfo.SyringePump.MaxFlowRate;
             numFillResRate.Maximum = AppInfo.SyringePump.MaxFlowRate;
             numFillCapRate.Maximum = AppInfo.SyringePump.MaxFlowRate;
@@ -97,8 +97,8 @@ namespace IxtaLin.MethodClasses
         public ctrlTaskSyringePump(ctrlTaskSyringePump ctrl)
         {
             InitializeComponent();
-            numFillCapPress.Maximum = C_Config.maxPressure;
-            numFillCapPress.Minimum = C_Config.minPressure;
+            numFillCapPress.Maximum = (decimal)C_Config.maxPressure;
+            numFillCapPress.Minimum = (decimal)C_Config.minPressure;
             InitSolutionCombo();
             taskName = ctrl.taskName;
             methodStep = ctrl.methodStep;

@@ -9,7 +9,6 @@ using AATI.Utility.DataProcessing;
 using ClassLib_Utilities;
 using ClassLib_Utilities.Filters;
 using NationalInstruments.UI;
-using PartCommunication;
 using IxtaLin.Properties;
 using System.Linq;
 
