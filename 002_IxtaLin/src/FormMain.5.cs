@@ -41,8 +41,8 @@ namespace IxtaLin
         private MethodClasses.ctrlMethod gbc;
         private MethodClasses.clsMethodSep defSepMethod;
         private MethodClasses.clsMethodCond defCondMethod;
-        private string defSepMethodFile = AppInfo.DefSeparationMethod;
-        private string defCondMethodFile = AppInfo.DefConditioningMethod;
+        private string defSepMethodFile;
+        private string defCondMethodFile;
 
         /// <summary>Solution volumes the queued methods need (uL), set by calcQSolutions.</summary>
         private int qGel1Vol, qGel2Vol, qCondVol, qWasteVol;
@@ -78,6 +78,11 @@ namespace IxtaLin
 
         public FormMain()
         {
+            // Reads the configuration, sets the paths and connects the devices (simulated or on
+            // their boards) before any control asks for them.
+            AppInfo.Initialize();
+            defSepMethodFile = AppInfo.DefSeparationMethod;
+            defCondMethodFile = AppInfo.DefConditioningMethod;
             InitializeComponent();
 
             int points = (int)(TimeSpan.TotalMilliseconds / timerUpdate.Interval);
