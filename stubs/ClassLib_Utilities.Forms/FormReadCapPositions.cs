@@ -1,12 +1,10 @@
 // Stand-in for ClassLib_Utilities.FormReadCapPositions (outside library): reads the capillary
-// positions from a raw data file's header (the "CapillaryLocations" entry, stored one-based) and
+// positions from a raw data file's header (RawFile.CapillaryLocations, stored one-based) and
 // shows them, zero-based, for the user to check or edit; OK hands them back in CapLocations.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace ClassLib_Utilities
@@ -66,29 +64,19 @@ namespace ClassLib_Utilities
         }
 
         /// <summary>
-        /// Finds "CapillaryLocations" followed by its numbers in the file's header and returns them
-        /// zero-based; an empty array when the file can't be read or has no such entry.
+        /// The capillary locations in the raw file's header (AATI.Utility.Files.RawFile, one-based),
+        /// zero-based; an empty array when the file can't be read.
         /// </summary>
         private static int[] ReadLocations(string fileName)
         {
-            List<int> locs = new List<int>();
             try
             {
-                byte[] head = new byte[65536];
-                int n;
-                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
-                    n = fs.Read(head, 0, head.Length);
-                Match m = Regex.Match(Encoding.GetEncoding(28591).GetString(head, 0, n), @"CapillaryLocations\s*[=:]\s*([\d ,;\t]+)");
-                if (m.Success)
-                    foreach (string s in m.Groups[1].Value.Split(new[] { ',', ';', ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries))
-                    {
-                        int v;
-                        if (int.TryParse(s, out v)) locs.Add(v - 1);
-                    }
+                return Array.ConvertAll(AATI.Utility.Files.RawFile.Read(fileName).CapillaryLocations, v => v - 1);
             }
-            catch (IOException) { }
-            catch (UnauthorizedAccessException) { }
-            return locs.ToArray();
+            catch (Exception)
+            {
+                return new int[0];
+            }
         }
     }
 }
