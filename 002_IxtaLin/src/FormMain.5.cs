@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using System.Threading;
 using System.Windows.Forms;
 using ClassLib_Utilities;
 using RALMENEX.Utility.Files;
@@ -107,7 +106,8 @@ namespace IxtaLin
             connectionCheckUrl = ini.IniReadStr(SectionUpdate, "Connection check address", connectionCheckUrl);
             if (url.Length > 0)
             {
-                ThreadPool.QueueUserWorkItem(delegate { CheckVersions(); });
+                // On the window's thread: CheckVersions writes the configuration.
+                CheckVersions();
             }
         }
 
@@ -124,8 +124,7 @@ namespace IxtaLin
             Label lab = new Label();
             lab.Dock = DockStyle.Fill;
             lab.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            lab.Text = Application.ProductName + "\nVersion " + userVersion + "\nInstrument " + C_Config._DeviceName
-                + "\nFirmware " + AppInfo.HW_Version;
+            lab.Text = Application.ProductName + "\nVersion " + userVersion + "\nInstrument " + C_Config._DeviceName;
             frm.Controls.Add(lab);
             return frm;
         }
