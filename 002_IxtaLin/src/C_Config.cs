@@ -1194,9 +1194,10 @@ namespace IxtaLin
 
 
         /// <summary>
-        /// Function to read in all the configurable parameter settings
+        /// Function to read in all the configurable parameter settings, from the program's INI or
+        /// from a saved settings file
         /// </summary>
-        public static bool ReadConfiguration()
+        public static bool ReadConfiguration(string path = null)
         {
             string tPos = string.Empty;
             bool success = false;
@@ -1204,7 +1205,7 @@ namespace IxtaLin
             // the later ones unchanged. The error is logged, not thrown.
             try
             {
-                CIniFile iniF = new CIniFile();
+                CIniFile iniF = (path == null) ? new CIniFile() : new CIniFile(path);
                 bRTXTalk = iniF.IniReadBool(SectionGeneral, KeyRTXTalk, defRTXTalk);
                 bRTBaseline = iniF.IniReadBool(SectionGeneral, KeyRTBaseline, defRTBaseline);
                 bRsltsFileTrayName = iniF.IniReadBool(SectionGeneral, KeyRsltsFileTrayName, defRsltsFileTrayName);

@@ -192,12 +192,20 @@ namespace IxtaLin
 
 		private void btnOpen_Click(object sender, System.EventArgs e)
 		{
+			openFileDialog1.Title = "Open a saved settings file";
+			openFileDialog1.Filter = "Settings (*.ini)|*.ini|" + "All files(*.*)|*.*";
+			openFileDialog1.InitialDirectory = AppInfo.AppDir;
+			if (openFileDialog1.ShowDialog() == DialogResult.OK)
+				this.ReadSettings(openFileDialog1.FileName);
 		}
 
-		private void ReadSettings()
+		/// <summary>
+		/// Reads the program's settings, or those of a saved settings file, into the form.
+		/// </summary>
+		private void ReadSettings(string path = null)
 		{
 			string strTemp;
-			if(C_Config.ReadConfiguration())
+			if(C_Config.ReadConfiguration(path))
 			{
 				// GetText returns an empty string when no translation exists, so the English text
 				// is used as the fallback.

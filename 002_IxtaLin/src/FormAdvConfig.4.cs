@@ -355,7 +355,6 @@ namespace IxtaLin
             btnOpen.Name = "btnOpen";
             btnOpen.Size = new Size(56, 22);
             btnOpen.Text = "Open";
-            btnOpen.Visible = false;
             btnOpen.Click += new EventHandler(btnOpen_Click);
             // 
             // btnCancel

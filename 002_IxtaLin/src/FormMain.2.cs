@@ -344,6 +344,8 @@ namespace IxtaLin
                     if (ClassLib_Utilities.Login.LoggedIn)
                     {
                         loggedOut = false;
+                        // Signing in is input: the idle time starts again from here.
+                        this.lastInputTick = Environment.TickCount;
                         SetFormText();
                         SetAccessLevel();
                         Activate();
