@@ -221,6 +221,7 @@ namespace IxtaLin
         private void InitializeParameters()
         {
             // Add cursors
+            dontUpdate = true;
             _graphBlue.Cursors.Clear();
             dataGridCapPos.Rows.Clear();
             for (int i = 0; i < AppInfo.CapCount; i++)
@@ -238,6 +239,7 @@ namespace IxtaLin
 
                 dataGridCapPos.Rows.Add(val);
             }
+            dontUpdate = false;
 
             this._graphBlue.Cursors.Add(this._xyCursorThBlue);
             this._graphBlue.AfterMoveCursor += new NationalInstruments.UI.AfterMoveXYCursorEventHandler(this._graph_AfterMoveCursor);

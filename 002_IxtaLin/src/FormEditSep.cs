@@ -79,7 +79,7 @@ namespace IxtaLin {
 			FormEditSep.bShowOnly = false;
 			InitCombo();
 			if (File.Exists(mthdName)) fileName = mthdName;
-			else fileName = C_Config.lastSepMethod;
+			else fileName = AppInfo.DefSeparationMethod;
 
             Decimal maxHv = (Decimal)15.0;
             // MaxHv is divided by 1000 to give the kV limit for all voltage fields; for example,
@@ -410,8 +410,8 @@ namespace IxtaLin {
 		}
 
 		/// <summary>
-		/// An empty fname keeps the current method and OldMethod and only refreshes the controls.
-		/// On any error the controls may be partly filled and the return value is false.
+		/// An empty fname keeps the current method, file name and OldMethod and only refreshes the
+		/// controls. On any error the controls may be partly filled and the return value is false.
 		/// </summary>
 		bool LoadMthd(string fname)
 		{
@@ -421,9 +421,9 @@ namespace IxtaLin {
 
 			try
 			{
-				fileName = fname;
 				if (fname.Length > 0)
 				{
+					fileName = fname;
 					method = new clsMethodSep(fname);
 					// OldMethod is the baseline for LogChanges. It is null when there is no
 					// existing file, which turns change logging off.

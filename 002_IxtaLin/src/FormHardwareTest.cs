@@ -510,6 +510,7 @@ namespace IxtaLin
                     if (stageStat != TStageStatus.Busy)
                     {
                         holdingTray = AppInfo.Stage.GetHoldingTray();
+                        txtStagePosition.Text = AppInfo.Stage.PosNames[AppInfo.Stage.LastPos];
                         this.Enabled = true;
                     }
                 }

@@ -50,7 +50,9 @@ namespace IxtaLin
 		void FormToMethod()
 		{
 			// Rebuilt from scratch on every call, so only the name and task order come from the
-			// editor; RunPath defaults to a per-day "yyyy MM dd" folder under DataPath.
+			// editor; RunPath defaults to a per-day "yyyy MM dd" folder under DataPath. The previous
+			// method gives up the task controls the new one takes, so its finalizer leaves them.
+			if (method != null) method.Tasks.Clear();
 			method = new clsMethod(methodTypes.TALVEVIOD);
 			method.Name = labMethodName.Text;
 			method.RunPath = AppInfo.DataPath + DateTime.Now.ToString("yyyy MM dd") + Path.DirectorySeparatorChar;

@@ -318,13 +318,15 @@ namespace IxtaLin.MethodClasses
         }
 
         /// <summary>
-        /// The finalizer disposes any step controls that have not already been disposed.
+        /// The finalizer disposes any step controls that have not already been disposed and have
+        /// a window (the step queues that to the UI thread); one without a window holds nothing to
+        /// free, and Mono cannot dispose it from the finalizer's thread.
         /// </summary>
         ~clsMethod()
         {
             for ( int i = 0; i < tasks.Count; i++ )
             {
-                if ( tasks[i] != null && tasks[i].IsDisposed == false )
+                if ( tasks[i] != null && tasks[i].IsDisposed == false && tasks[i].IsHandleCreated )
                 {
                     tasks[i].Dispose();
                 }

@@ -176,6 +176,7 @@ namespace IxtaLin.MethodClasses
                 // here.
                 if (File.Exists(fname)) File.Delete(fname);
 
+                methodFile = fname;
                 CIniFile IniFile = new CIniFile(fname);
 
                 IniFile.IniWriteValue(SecGelPrime, KeyEnabled, gelPrime.ToString());

@@ -413,9 +413,10 @@ namespace IxtaLin.MethodClasses
                 snapin.Dispose();
                 snapin = null;
             }
-            // Disposing may come from a worker thread. In that case base disposal is queued to the
-            // UI thread, so it has not happened yet when this method returns.
-            if (this.InvokeRequired)
+            // Disposing may come from a worker thread. In that case base disposal of a control with
+            // a window is queued to the UI thread, so it has not happened yet when this method
+            // returns; one without a window (a finalizer's call) has none to queue to.
+            if (this.InvokeRequired && this.IsHandleCreated)
             {
                 BeginInvoke((MethodInvoker)delegate()
                 {
