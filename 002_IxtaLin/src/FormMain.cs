@@ -575,6 +575,7 @@ namespace IxtaLin
             timerUpdate.Enabled = true;
             SetDispCapArray();
             ClassLib_AutoDataProcessing.clsConfigReport.Instance.ReportApp = C_Config.reportApp;
+            ClassLib_AutoDataProcessing.clsConfigReport.Instance.EnableAutoReport = C_Config.reportingEnabled;
 
             ctrlSelectSample1.SetTrayCount(AppInfo.NumSampTrays);
             ctrlSelectSample1.Select(1, 1);

@@ -1,8 +1,8 @@
 // Stand-in for the INI file class of the outside libraries, AATI.Utility.Files.CIniFile (the
 // program's method and configuration files use it; RALMENEX.Utility.Files.CIniFile is the same class
 // under its other name). Reads and writes a Windows-style INI file ([section] and key=value lines),
-// like GetPrivateProfileString/WritePrivateProfileString. Sections and keys match without regard to
-// case; the file is read again on every call.
+// like GetPrivateProfileString/WritePrivateProfileString (writing a null value deletes the key).
+// Sections and keys match without regard to case; the file is read again on every call.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -59,13 +59,14 @@ namespace AATI.Utility.Files
             return int.TryParse(s, out num) ? num != 0 : defaultValue;
         }
 
-        /// <summary>Writes one key, adding its section at the end of the file when it is new.</summary>
+        /// <summary>Writes one key, adding its section at the end of the file when it is new; null deletes it.</summary>
         public void IniWriteValue(string section, string key, string value)
         {
             List<string> lines = ReadLines();
             string line = key + "=" + (value ?? string.Empty).Replace("\r", " ").Replace("\n", " ");
             int idx = FindKey(lines, section, key);
-            if (idx >= 0) { lines[idx] = line; }
+            if (value == null) { if (idx >= 0) { lines.RemoveAt(idx); } }
+            else if (idx >= 0) { lines[idx] = line; }
             else
             {
                 int sec = FindSection(lines, section);

@@ -377,7 +377,12 @@ namespace IxtaLin.MethodClasses
         #region drag&drop events
         private void ToolStripMouseDown(object sender, MouseEventArgs e)
         {
-            OnDragAction(sender, e);
+            // A press on one of the strip's buttons clicks it: only the header label and the bare
+            // strip start a drag (Mono raises the strip's MouseDown for its buttons too).
+            if (sender != toolStrip || toolStrip.GetItemAt(e.Location) == null)
+            {
+                OnDragAction(sender, e);
+            }
         }
 
         private void PanelBasicControlDragEnter(object sender, DragEventArgs e)

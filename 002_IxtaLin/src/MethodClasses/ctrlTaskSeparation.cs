@@ -475,7 +475,7 @@ namespace IxtaLin.MethodClasses
             markTime = markTime.AddSeconds(1);
 
             //more accurate timer
-            TimeBeginPeriod(1);     // allows for 1 ms accuracy timing.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) TimeBeginPeriod(1);     // allows for 1 ms accuracy timing.
 
             location = 2;
             int counter = 1;
@@ -558,7 +558,7 @@ namespace IxtaLin.MethodClasses
                 markTime = DateTime.Now.AddMilliseconds((double)this.frameTime_ms);
             }   // while run
 
-            TimeEndPeriod(1);
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) TimeEndPeriod(1);
 
             location = 13;
             if (flagCancel == true)
