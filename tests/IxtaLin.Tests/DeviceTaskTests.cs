@@ -55,6 +55,11 @@ namespace IxtaLin.Tests
                 new CIniFile().IniWriteValue("Hardware", "SimIO", "True");
                 typeof(AppInfo).GetField("errorMessage", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, "");
                 ((List<string>)typeof(AppInfo).GetField("connectErrors", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+                // The program opens its boards once a start; the next start in this process has none.
+                foreach (string board in new[] { "boardHV", "boardPump", "boardPrs", "boardStage" })
+                {
+                    typeof(AppInfo).GetField(board, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                }
                 TestProgram.Start();
             }
         }

@@ -70,55 +70,63 @@ namespace IxtaLin.Tests
         public void SeparationAndConditioningEditorsSaveTheirMethodFiles()
         {
             string sepFile = AppInfo.DefSeparationMethod, condFile = AppInfo.DefConditioningMethod;
+            // The shipped default methods come back after the test.
+            byte[] sepShipped = File.ReadAllBytes(sepFile), condShipped = File.ReadAllBytes(condFile);
             File.Delete(sepFile);
             C_Config.lastSepMethod = "";
-            bool reopenedPrerun = false;
-            using (Dialogs d = new Dialogs())
-            using (FormMain main = ShowMain())
+            try
             {
-                d.Handlers.Add(f => Later(f as FormFillCapSettings, fill =>
+                bool reopenedPrerun = false;
+                using (Dialogs d = new Dialogs())
+                using (FormMain main = ShowMain())
                 {
-                    TestProgram.Get<NumericUpDown>(fill, "numGelFillCapTime").Value = 4;
-                    TestProgram.Get<NumericUpDown>(fill, "numGelFillCapPress").Value = 150;
-                    TestProgram.Call(fill, "btnOk_Click", null, EventArgs.Empty);
-                }));
-                d.Handlers.Add(f => Later(f as FormEditSep, sep =>
-                {
-                    TestProgram.Get<CheckBox>(sep, "checkPreRun").Checked = true;
-                    TestProgram.Get<CheckBox>(sep, "checkGelPrime").Checked = true;
-                    TestProgram.Get<NumericUpDown>(sep, "numSepTimeMin").Value = 20;
-                    TestProgram.Call(sep, "btnFillCapSettings_Click", null, EventArgs.Empty);
-                    TestProgram.Call(sep, "btnOK_Click", null, EventArgs.Empty);
-                }));
-                TestProgram.Call(main, "linkEditSep1_LinkClicked", null, null);
-                d.Handlers.Insert(0, f => Later(f as FormEditSep, sep =>
-                {
-                    reopenedPrerun = TestProgram.Get<CheckBox>(sep, "checkPreRun").Checked;
-                    sep.DialogResult = DialogResult.Cancel;
-                }));
-                TestProgram.Call(main, "linkEditSep1_LinkClicked", null, null);
+                    d.Handlers.Add(f => Later(f as FormFillCapSettings, fill =>
+                    {
+                        TestProgram.Get<NumericUpDown>(fill, "numGelFillCapTime").Value = 4;
+                        TestProgram.Get<NumericUpDown>(fill, "numGelFillCapPress").Value = 150;
+                        TestProgram.Call(fill, "btnOk_Click", null, EventArgs.Empty);
+                    }));
+                    d.Handlers.Add(f => Later(f as FormEditSep, sep =>
+                    {
+                        TestProgram.Get<CheckBox>(sep, "checkPreRun").Checked = true;
+                        TestProgram.Get<CheckBox>(sep, "checkGelPrime").Checked = true;
+                        TestProgram.Get<NumericUpDown>(sep, "numSepTimeMin").Value = 20;
+                        TestProgram.Call(sep, "btnFillCapSettings_Click", null, EventArgs.Empty);
+                        TestProgram.Call(sep, "btnOK_Click", null, EventArgs.Empty);
+                    }));
+                    TestProgram.Call(main, "linkEditSep1_LinkClicked", null, null);
+                    d.Handlers.Insert(0, f => Later(f as FormEditSep, sep =>
+                    {
+                        reopenedPrerun = TestProgram.Get<CheckBox>(sep, "checkPreRun").Checked;
+                        sep.DialogResult = DialogResult.Cancel;
+                    }));
+                    TestProgram.Call(main, "linkEditSep1_LinkClicked", null, null);
 
-                d.Handlers.Add(f => Later(f as FormEditCond, cond =>
-                {
-                    TestProgram.Get<CheckBox>(cond, "checkPump1").Checked = true;
-                    TestProgram.Get<NumericUpDown>(cond, "numPres1").Value = 200;
-                    TestProgram.Get<NumericUpDown>(cond, "numPump1Time").Value = 2;
-                    TestProgram.Call(cond, "btnOK_Click", null, EventArgs.Empty);
-                }));
-                TestProgram.Call(main, "linkCondMethod_LinkClicked", null, null);
+                    d.Handlers.Add(f => Later(f as FormEditCond, cond =>
+                    {
+                        TestProgram.Get<CheckBox>(cond, "checkPump1").Checked = true;
+                        TestProgram.Get<NumericUpDown>(cond, "numPres1").Value = 200;
+                        TestProgram.Get<NumericUpDown>(cond, "numPump1Time").Value = 2;
+                        TestProgram.Call(cond, "btnOK_Click", null, EventArgs.Empty);
+                    }));
+                    TestProgram.Call(main, "linkCondMethod_LinkClicked", null, null);
 
-                Assert.DoesNotContain(d.Messages, m => m.StartsWith("Error"));
-                clsMethodSep saved = new clsMethodSep(sepFile);
-                clsMethodCond condSaved = new clsMethodCond(condFile);
-                File.Delete(sepFile);
-                File.Delete(condFile);
-                Assert.True(saved.preRun && reopenedPrerun);
-                Assert.Equal(new object[] { 1200, 4, 150.0 }, new object[] { saved.separationTimeS, saved.fillGelTime, saved.fillGelPress });
-                Assert.Contains(saved.Tasks, t => t is ctrlTaskSyringePump && ((ctrlTaskSyringePump)t).FillCapTime == 4);
-                Assert.Equal(sepFile, C_Config.lastSepMethod);
-                Assert.True(condSaved.DoStep[0]);
-                Assert.Equal(new object[] { 200.0, 120 }, new object[] { condSaved.gelPress[0], condSaved.gelPressTimeS[0] });
-                Assert.Equal(200.0, TestProgram.Get<clsMethodCond>(main, "defCondMethod").gelPress[0]);
+                    Assert.DoesNotContain(d.Messages, m => m.StartsWith("Error"));
+                    clsMethodSep saved = new clsMethodSep(sepFile);
+                    clsMethodCond condSaved = new clsMethodCond(condFile);
+                    Assert.True(saved.preRun && reopenedPrerun);
+                    Assert.Equal(new object[] { 1200, 4, 150.0 }, new object[] { saved.separationTimeS, saved.fillGelTime, saved.fillGelPress });
+                    Assert.Contains(saved.Tasks, t => t is ctrlTaskSyringePump && ((ctrlTaskSyringePump)t).FillCapTime == 4);
+                    Assert.Equal(sepFile, C_Config.lastSepMethod);
+                    Assert.True(condSaved.DoStep[0]);
+                    Assert.Equal(new object[] { 200.0, 120 }, new object[] { condSaved.gelPress[0], condSaved.gelPressTimeS[0] });
+                    Assert.Equal(200.0, TestProgram.Get<clsMethodCond>(main, "defCondMethod").gelPress[0]);
+                }
+            }
+            finally
+            {
+                File.WriteAllBytes(sepFile, sepShipped);
+                File.WriteAllBytes(condFile, condShipped);
             }
         }
 

@@ -34,7 +34,7 @@ namespace IxtaLin.Tests
         /// <summary>What a method file keeps: the summary, each task with its parameters, the fields of the method's own type.</summary>
         private static List<string> Describe(clsMethod m)
         {
-            return typeof(clsMethod).GetProperties().Where(p => p.CanWrite && p.Name != "GelBarcode" && p.Name != "MethodID")
+            return typeof(clsMethod).GetProperties().Where(p => p.CanWrite && p.Name != "GelBarcode" && p.Name != "MethodID" && p.Name != "CapLen")
                 .Select(p => p.Name + "=" + Text(p.GetValue(m)))
                 .Concat(m.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Select(f => f.Name + "=" + Text(f.GetValue(m))))
                 .Concat(m.Tasks.Select(t => t.TaskName + " step " + t.methodStep + ", " + t.TimeSec + " s: " + string.Join(" ",
@@ -77,6 +77,8 @@ namespace IxtaLin.Tests
             Assert.True(sep.Write(file));
             clsMethodSep back = new clsMethodSep(file);
             Assert.Equal(Describe(sep), Describe(back));
+            // Describe leaves the capillary length out: a method without one reads back the configured length.
+            Assert.Equal("55", back.CapLen);
             Assert.Equal(file, back.MethodFile);
         }
 

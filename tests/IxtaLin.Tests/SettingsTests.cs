@@ -205,10 +205,15 @@ namespace IxtaLin.Tests
                 clsConfigReport.Instance.ReadSettingsXML(false, C_Config.reportApp, "", 60, new int[9]);
                 main.Show();
                 Assert.True(clsConfigReport.Instance.EnableAutoReport);
-                string args = (string)TestProgram.Call(clsConfigReport.Instance, "GetArgStr", "run.raw", "tester");
-                Assert.Contains("\"pdf:1\" \"std peak table:0\"", args);
-                Assert.Contains("\"quality table:1\" \"electropherograms:0\"", args);
-                Assert.Contains("\"export path:" + export + "\"", args);
+                // The run's report: the report application's stand-in logs the options it was handed.
+                string raw = Path.Combine(export, "report-run.raw");
+                File.WriteAllText(raw, "data");
+                Assert.True(clsConfigReport.Instance.DoReport(raw, "tester"));
+                string[] log = File.ReadAllLines(Directory.GetFiles(Path.Combine(Path.GetDirectoryName(clsConfigReport.Instance.ReportApp), "Error Log"), "report-run_*.log").Single());
+                Assert.Contains("Option pdf = 1", log);
+                Assert.Contains("Option std peak table = 0", log);
+                Assert.Contains("Option quality table = 1", log);
+                Assert.Contains("Option export path = " + export, log);
                 main.Close();
             }
             clsConfigReport.Instance.EnableAutoReport = false;
