@@ -317,19 +317,6 @@ namespace IxtaLin.MethodClasses
             Read(fname);
         }
 
-        /// <summary>
-        /// The finalizer disposes any step controls that have not already been disposed.
-        /// </summary>
-        ~clsMethod()
-        {
-            for ( int i = 0; i < tasks.Count; i++ )
-            {
-                if ( tasks[i] != null && tasks[i].IsDisposed == false )
-                {
-                    tasks[i].Dispose();
-                }
-            }
-         }
        #endregion
  
         #region Public Methods

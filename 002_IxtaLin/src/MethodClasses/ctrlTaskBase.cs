@@ -414,8 +414,9 @@ namespace IxtaLin.MethodClasses
                 snapin = null;
             }
             // Disposing may come from a worker thread. In that case base disposal is queued to the
-            // UI thread, so it has not happened yet when this method returns.
-            if (this.InvokeRequired)
+            // UI thread, so it has not happened yet when this method returns. Without a handle
+            // (Mono still reports InvokeRequired then) there is nothing to queue to.
+            if (this.InvokeRequired && this.IsHandleCreated)
             {
                 BeginInvoke((MethodInvoker)delegate()
                 {
