@@ -613,8 +613,9 @@ namespace IxtaLin
                 {
                     // A disabled buffer button means a run session was started by btnRun_Click.
                     // The controls are re-enabled, the LED is turned off and the stage is stowed
-                    // just once after pausing.
-                    if (!btnBuffer.Enabled)
+                    // just once after pausing. (A modal dialog disables the whole window, and with
+                    // it the button, under Mono: that is no run session.)
+                    if (!btnBuffer.Enabled && this.Enabled)
                     {
                         btnBuffer.Enabled = true;
                         btnHome.Enabled = true;

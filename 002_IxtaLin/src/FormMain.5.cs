@@ -125,7 +125,13 @@ namespace IxtaLin
             lab.Dock = DockStyle.Fill;
             lab.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             lab.Text = Application.ProductName + "\nVersion " + userVersion + "\nInstrument " + C_Config._DeviceName;
+            Button ok = new Button();
+            ok.Text = "OK";
+            ok.Dock = DockStyle.Bottom;
+            ok.DialogResult = DialogResult.OK;
+            frm.AcceptButton = ok;
             frm.Controls.Add(lab);
+            frm.Controls.Add(ok);
             return frm;
         }
 

@@ -573,7 +573,7 @@ namespace IxtaLin
             this.panelQueue.Dock = System.Windows.Forms.DockStyle.Left;
             this.panelQueue.Location = new System.Drawing.Point(0, 49);
             this.panelQueue.Name = "panelQueue";
-            this.panelQueue.Size = new System.Drawing.Size(330, 649);
+            this.panelQueue.Size = new System.Drawing.Size(560, 649);
             this.panelQueue.TabIndex = 2;
             // 
             // toolStrip3
@@ -588,7 +588,7 @@ namespace IxtaLin
             this.btnInsert});
             this.toolStrip3.Location = new System.Drawing.Point(0, 0);
             this.toolStrip3.Name = "toolStrip3";
-            this.toolStrip3.Size = new System.Drawing.Size(330, 25);
+            this.toolStrip3.Size = new System.Drawing.Size(560, 25);
             this.toolStrip3.TabIndex = 0;
             this.toolStrip3.Text = "toolStrip3";
             // 
@@ -673,7 +673,7 @@ namespace IxtaLin
             this.flowLayoutPanel1.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flowLayoutPanel1.Location = new System.Drawing.Point(0, 55);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
-            this.flowLayoutPanel1.Size = new System.Drawing.Size(330, 594);
+            this.flowLayoutPanel1.Size = new System.Drawing.Size(560, 594);
             this.flowLayoutPanel1.TabIndex = 2;
             this.flowLayoutPanel1.WrapContents = false;
             this.flowLayoutPanel1.DragDrop += new System.Windows.Forms.DragEventHandler(this.flowLayoutPanel1_DragDrop);
@@ -862,7 +862,7 @@ namespace IxtaLin
             this.tabControl1.Location = new System.Drawing.Point(330, 49);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new System.Drawing.Size(474, 649);
+            this.tabControl1.Size = new System.Drawing.Size(390, 649);
             this.tabControl1.TabIndex = 3;
             // 
             // tabPageSamples
@@ -1090,7 +1090,7 @@ namespace IxtaLin
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1024, 720);
+            this.ClientSize = new System.Drawing.Size(1170, 720);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.panel5);
             this.Controls.Add(this.panelQueue);

@@ -561,7 +561,8 @@ namespace IxtaLin
 	
 			trayName = runName;
 
-			if(C_Config.lastSepMethod == null || C_Config.lastSepMethod.Length < 1)
+			// A bare default name or a deleted file falls back to the default method, as in FormEditSep.
+			if(C_Config.lastSepMethod == null || C_Config.lastSepMethod.Length < 1 || !File.Exists(C_Config.lastSepMethod))
 			{
                 C_Config.lastSepMethod = AppInfo.DefSeparationMethod;
 

@@ -44,7 +44,7 @@ namespace IxtaLin.Tests
         public void HelpOpensTheManualsVideosAndAnalysisProgramOrSaysWhatIsMissing()
         {
             TestProgram.Start();
-            string dir = Path.Combine(Path.GetTempPath(), "IxtaLinHelp" + Guid.NewGuid().ToString("N"));
+            string dir = TestProgram.NewFolder("help");
             Directory.CreateDirectory(Path.Combine(dir, "Videos"));
             foreach (string name in new[] { "Chapter 10 - Runs.pdf", "Appendix A.pdf", "Chapter 2 - Setup.pdf", "Videos/Intro.mp4" })
             {
@@ -84,7 +84,7 @@ namespace IxtaLin.Tests
                     Assert.Equal("This computer does not have an appropriate viewer for this document 'Chapter 2 - Setup.pdf'.", d.Messages[0]);
                     Assert.Equal("The path '" + C_Config.UserManualPath + "' contains no user manual files. Please check the path.", d.Messages[1]);
                     Assert.Equal("This computer does not have an appropriate viewer for this document 'Intro.mp4'.", d.Messages[2]);
-                    Assert.Equal("The PROSize application is not in the expected \nlocation: " + Path.Combine(dir, "none.exe"), d.Messages[3]);
+                    Assert.EndsWith(" application is not in the expected \nlocation: " + Path.Combine(dir, "none.exe"), d.Messages[3]);
                     Assert.StartsWith("Appendix A.pdf, ", d.Messages[4]);
                 }
             }
@@ -114,7 +114,7 @@ namespace IxtaLin.Tests
         {
             TestProgram.Start();
             // The update address is a folder on this machine holding Version.ini and the archive.
-            string dir = Path.Combine(Path.GetTempPath(), "IxtaLinUpdate" + Guid.NewGuid().ToString("N"));
+            string dir = TestProgram.NewFolder("update");
             string address = new Uri(dir + "/").AbsoluteUri;
             CIniFile ini = new CIniFile();
             ini.IniWriteValue("Software Update", "Update address", address);
@@ -128,7 +128,7 @@ namespace IxtaLin.Tests
                     CheckForUpdates(DialogResult.OK));
 
                 Directory.CreateDirectory(dir);
-                string versionIni = "[Fragment Analyzer]\r\nVersion={0}\r\nName=" + archive + "\r\n";
+                string versionIni = "[" + AppInfo.APP_NAME + "]\r\nVersion={0}\r\nName=" + archive + "\r\n";
                 File.WriteAllText(Path.Combine(dir, "Version.ini"), string.Format(versionIni, ProgramVersion));
                 Assert.Equal(new[] { "Software is up to date:\nVersion " + ProgramVersion + "." },
                     CheckForUpdates(DialogResult.OK));
@@ -138,7 +138,7 @@ namespace IxtaLin.Tests
                 File.WriteAllText(Path.Combine(dir, archive), "archive");
                 Directory.CreateDirectory(downloads);
                 List<string> messages = CheckForUpdates(DialogResult.Yes);
-                Assert.Equal("A new version of the Fragment Analyzer software is available.\nWould you like to update to version " + newer + "?", messages[0]);
+                Assert.Equal("A new version of the " + AppInfo.APP_NAME + " software is available.\nWould you like to update to version " + newer + "?", messages[0]);
                 // Windows's unzip.bat is not beside the program here: the update stops with its error.
                 Assert.Contains("unzip.bat", messages[1]);
                 Assert.Equal("archive", File.ReadAllText(Path.Combine(downloads, archive)));

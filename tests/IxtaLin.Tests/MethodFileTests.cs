@@ -20,9 +20,7 @@ namespace IxtaLin.Tests
     {
         private static string NewFolder()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "ixtalin-methods-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
+            return TestProgram.NewFolder("methods");
         }
 
         private static string Text(object v)

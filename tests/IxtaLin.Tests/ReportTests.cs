@@ -16,8 +16,7 @@ namespace IxtaLin.Tests
         /// <summary>A folder holding a copy of the report application's stand-in, set in the program's INI.</summary>
         private static string NewReportAppFolder()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "ixtalin-report-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            string dir = TestProgram.NewFolder("report");
             string app = Path.Combine(dir, "ReportApp.exe");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportApp.exe"), app);
             new CIniFile().IniWriteValue("Report Options", "Report application", app);

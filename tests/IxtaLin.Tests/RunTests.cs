@@ -27,7 +27,6 @@ namespace IxtaLin.Tests
         /// <summary>The main window, shown, with the state the tests start from.</summary>
         private static FormMain NewMain()
         {
-            TestProgram.Start();
             FormMain main = new FormMain();
             main.Show();
             C_Config.CapSN = "123456-01USFS";
@@ -70,8 +69,8 @@ namespace IxtaLin.Tests
         [Fact]
         public void SamplesLoadedFromNamesAndCsvFilesIntoTheTrayAndSavedBack()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "ixtalin-samples-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            TestProgram.Start();
+            string dir = TestProgram.NewFolder("samples");
             string names = Path.Combine(dir, "row.txt"), csv = Path.Combine(dir, "tray.csv");
             File.WriteAllLines(names, Enumerable.Range(1, 12).Select(i => "S" + i).ToArray());
             File.WriteAllLines(csv, new[] { "Well,Sample ID", "A1,Ladder", "C5,Blank" });
@@ -128,9 +127,10 @@ namespace IxtaLin.Tests
         [Fact]
         public void EachQueueLinkAddsItsMethodPanelWhichCanBeReorderedAndRemoved()
         {
-            // No separation method used yet: the default one is edited and run.
+            // No separation method used yet: the configuration's default is the bare file name, and the
+            // default method is edited and run.
             TestProgram.Start();
-            C_Config.lastSepMethod = null;
+            C_Config.lastSepMethod = Path.GetFileName(AppInfo.DefSeparationMethod);
             C_Config.writeLastMethods();
             using (Dialogs d = new Dialogs())
             using (FormMain main = NewMain())
@@ -225,17 +225,22 @@ namespace IxtaLin.Tests
             }
         }
 
+        private static string ShortSeparationFile
+        {
+            get { return AppInfo.SepMethodPath + "Short Separation.mthds"; }
+        }
+
         /// <summary>A separation method of the given length at the selected row, in the method folder, set as the last one used.</summary>
         private static void ShortSeparation(int seconds)
         {
             clsMethodSep m = new clsMethodSep();
-            m.Name = "Short Separation.mthds";
+            m.Name = Path.GetFileName(ShortSeparationFile);
             ctrlTaskStage stage = new ctrlTaskStage { methodStep = 6 };
             stage.SetParams(FS10K_StagePositions.SelectedRow);
             ctrlTaskSeparation sep = new ctrlTaskSeparation { methodStep = 7 };
             sep.SetParams(8000, seconds);
             m.Tasks.AddRange(new ctrlTaskBase[] { stage, sep });
-            C_Config.lastSepMethod = AppInfo.SepMethodPath + m.Name;
+            C_Config.lastSepMethod = ShortSeparationFile;
             Assert.True(m.Write(C_Config.lastSepMethod));
         }
 
@@ -299,8 +304,7 @@ namespace IxtaLin.Tests
         [Fact]
         public void RunTheQueuedRowsInOrderWritingTheirDataMergedCopiedReportedAndMailed()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "ixtalin-run-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+            string dir = TestProgram.NewFolder("run");
             string reportApp = Path.Combine(dir, "ReportApp.exe"), copies = Path.Combine(dir, "Copies");
             File.Copy(Path.Combine(TestProgram.Dir, "ReportApp.exe"), reportApp);
             TestProgram.Start();
@@ -345,6 +349,7 @@ namespace IxtaLin.Tests
                     C_Config.WriteConfiguration();
                     ini.IniWriteValue("Report Options", "Reporting Enabled", "False");
                     clsConfigReport.Instance.EnableAutoReport = false;
+                    File.Delete(ShortSeparationFile);
                 }
                 // Each row's run mails its notice, in queue order, with its results folder.
                 Assert.Equal(2, smtp.Messages.Count);
@@ -371,6 +376,7 @@ namespace IxtaLin.Tests
         [Fact]
         public void SolutionCheckRefusesAMethodWhenASolutionRunsShortAndOffersTheLevels()
         {
+            TestProgram.Start();
             using (Dialogs d = new Dialogs())
             using (FormMain main = NewMain())
             {
@@ -391,30 +397,38 @@ namespace IxtaLin.Tests
         [Fact]
         public void PauseHoldsTheQueueKillTaskEndsTheTaskAndAbortEndsTheMethod()
         {
+            TestProgram.Start();
             using (Dialogs d = new Dialogs())
             using (FormMain main = NewMain())
             {
                 ShortSeparation(60);
-                Answer<FormSepSetup>(d, f => TestProgram.Call(f, "btnOK_Click", null, EventArgs.Empty));
-                TestProgram.Call(main, "linkRunRow_LinkClicked", null, null);
-                TestProgram.Call(main, "linkRunRow_LinkClicked", null, null);
-                ctrlRunMethod run = Get<ctrlRunMethod>(main, "ctrlRunMethod1");
-                Func<bool> separating = () => Separating(run) && ctrlRunMethod.Task.TimeSecRunning > 0;
-                Func<bool> idle = () => run.Status == TRunStatus.Ready && (bool)TestProgram.Call(main, "InStoragePos");
+                try
+                {
+                    Answer<FormSepSetup>(d, f => TestProgram.Call(f, "btnOK_Click", null, EventArgs.Empty));
+                    TestProgram.Call(main, "linkRunRow_LinkClicked", null, null);
+                    TestProgram.Call(main, "linkRunRow_LinkClicked", null, null);
+                    ctrlRunMethod run = Get<ctrlRunMethod>(main, "ctrlRunMethod1");
+                    Func<bool> separating = () => Separating(run) && ctrlRunMethod.Task.TimeSecRunning > 0;
+                    Func<bool> idle = () => run.Status == TRunStatus.Ready && (bool)TestProgram.Call(main, "InStoragePos");
 
-                TestProgram.Call(main, "btnRun_Click", null, EventArgs.Empty);
-                Assert.True(TestProgram.WaitFor(separating, 10000));
-                TestProgram.Call(main, "btnPause_Click", null, EventArgs.Empty);
-                TestProgram.Call(run, "BtnKillTaskClick", null, EventArgs.Empty);
-                Assert.True(TestProgram.WaitFor(idle, 10000));
-                Assert.Single(Queue(main));
+                    TestProgram.Call(main, "btnRun_Click", null, EventArgs.Empty);
+                    Assert.True(TestProgram.WaitFor(separating, 10000));
+                    TestProgram.Call(main, "btnPause_Click", null, EventArgs.Empty);
+                    TestProgram.Call(run, "BtnKillTaskClick", null, EventArgs.Empty);
+                    Assert.True(TestProgram.WaitFor(idle, 10000));
+                    Assert.Single(Queue(main));
 
-                TestProgram.Call(main, "btnRun_Click", null, EventArgs.Empty);
-                Assert.True(TestProgram.WaitFor(separating, 10000));
-                TestProgram.Call(run, "BtnAbortMethodClick", null, EventArgs.Empty);
-                Assert.True(TestProgram.WaitFor(() => Queue(main).Count == 0 && idle(), 10000));
-                Assert.Equal("Are you sure you want to cancel this run?", d.Messages.Last());
-                main.Close();
+                    TestProgram.Call(main, "btnRun_Click", null, EventArgs.Empty);
+                    Assert.True(TestProgram.WaitFor(separating, 10000));
+                    TestProgram.Call(run, "BtnAbortMethodClick", null, EventArgs.Empty);
+                    Assert.True(TestProgram.WaitFor(() => Queue(main).Count == 0 && idle(), 10000));
+                    Assert.Equal("Are you sure you want to cancel this run?", d.Messages.Last());
+                    main.Close();
+                }
+                finally
+                {
+                    File.Delete(ShortSeparationFile);
+                }
             }
         }
     }

@@ -34,9 +34,7 @@ namespace IxtaLin.Tests
 
         private static string NewFolder()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "ixtalin-settings-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
+            return TestProgram.NewFolder("settings");
         }
 
         private static string EventLog()
@@ -94,7 +92,7 @@ namespace IxtaLin.Tests
             // The next start reads them back.
             C_Config.CapSN = "";
             C_Config.copyData = false;
-            TestProgram.Start();
+            using (new Dialogs()) { AppInfo.Initialize(); }
             ConfigTable.ReadParams();
             clsEmail.Instance.readSettings();
             Assert.Equal(7, ConfigTable.GetParam("Logoff time", 0, 'L'));

@@ -122,6 +122,10 @@ namespace IxtaLin.Tests
                     TestProgram.Call(main, "SetDispCapArray");
                     Assert.Equal("Capillary Runs: 7", Status(main, "labCapArrayRunCount"));
 
+                    // The reservoir is vented first: earlier pump moves may have left it under pressure.
+                    AppInfo.ValveWaste.ValveOpen();
+                    Tick(main);
+                    AppInfo.ValveWaste.ValveClose();
                     AppInfo.HvSupply.SetVoltage(9000);
                     AppInfo.HvSupply.TurnOn();
                     AppInfo.PressTrans.Pressure_Offset += 1.5;

@@ -14,20 +14,25 @@ namespace IxtaLin.Tests
     /// </summary>
     public static class TestProgram
     {
-        private static bool started;
-
         public static string Dir { get { return AppDomain.CurrentDomain.BaseDirectory; } }
 
-        /// <summary>Puts the program's INI in place (first call) and connects the simulated instrument.</summary>
+        /// <summary>Puts the program's INI and alignment in place as they ship and connects the simulated instrument.</summary>
         public static void Start()
         {
-            if (!started)
-            {
-                File.Copy(Path.Combine(Dir, "IxtaLin.ini"), Path.ChangeExtension(Application.ExecutablePath, ".ini"), true);
-                File.Copy(Path.Combine(Dir, "IxtaLin.oal"), AppInfo.FS_Alignment, true);
-                started = true;
-            }
+            File.Copy(Path.Combine(Dir, "IxtaLin.ini"), Path.ChangeExtension(Application.ExecutablePath, ".ini"), true);
+            File.Copy(Path.Combine(Dir, "IxtaLin.oal"), AppInfo.FS_Alignment, true);
             using (new Dialogs()) { AppInfo.Initialize(); }
+        }
+
+        /// <summary>
+        /// A new empty folder under the temporary folder. Its name holds no digits: the program sorts
+        /// file paths with AlphanumComparatorFast, which takes each run of digits as an int.
+        /// </summary>
+        public static string NewFolder(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ixtalin-" + name + "-" + new string(Guid.NewGuid().ToString("N").Select(c => (char)('a' + Convert.ToInt32(c.ToString(), 16))).ToArray()));
+            Directory.CreateDirectory(dir);
+            return dir;
         }
 
         /// <summary>Runs the message loop until the condition holds or the time is up.</summary>
