@@ -54,8 +54,7 @@ namespace AATI.Utility.Files
             {
                 throw new ArgumentException("Frame size does not match the header's " + Width + " x " + Height);
             }
-            byte[] bytes = new byte[frame.Length * 2];
-            Buffer.BlockCopy(frame, 0, bytes, 0, bytes.Length);
+            byte[] bytes = RawFile.FrameBytes(frame);
             using (FileStream fs = new FileStream(path, FileMode.Append, FileAccess.Write))
             {
                 fs.Write(bytes, 0, bytes.Length);
@@ -97,9 +96,7 @@ namespace AATI.Utility.Files
                 while (read < frameBytes && (n = fs.Read(bytes, read, frameBytes - read)) > 0) { read += n; }
                 if (read < frameBytes) { throw new EndOfStreamException("Frame " + index + " is past the end of " + path); }
             }
-            ushort[] frame = new ushort[Width * Height];
-            Buffer.BlockCopy(bytes, 0, frame, 0, frameBytes);
-            return frame;
+            return RawFile.FrameFromBytes(bytes);
         }
 
         private static byte[] Text(string s)
