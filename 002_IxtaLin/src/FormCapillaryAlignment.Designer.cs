@@ -452,7 +452,7 @@ namespace IxtaLin
             0,
             0});
             this.numT.Minimum = new decimal(new int[] {
-            1,
+            0,
             0,
             0,
             0});
@@ -500,7 +500,7 @@ namespace IxtaLin
             0,
             0});
             this.numL.Minimum = new decimal(new int[] {
-            1,
+            0,
             0,
             0,
             0});

@@ -1148,6 +1148,15 @@ namespace IxtaLin
         }
 
         /// <summary>
+        /// Save, Cancel and the close button close at once: the boxes are checked as the user
+        /// leaves them, not again when the form closes (Mono's close validates every child).
+        /// </summary>
+        public override bool ValidateChildren()
+        {
+            return true;
+        }
+
+        /// <summary>
         /// The worker checks _Stop once per pass and leaves its loop.
         /// </summary>
         private void FormCapillaryAlignment_FormClosing(object sender, FormClosingEventArgs e)
@@ -1579,7 +1588,7 @@ namespace IxtaLin
 
         /// <summary>
         /// Clamps into the control's range before assigning. On a failed assignment it falls back
-        /// to Minimum and logs. The designer sets Minimum to 1, so a Left or Top of 0 shows as 1.
+        /// to Minimum and logs.
         /// </summary>
         private void SafeNumAssign(NumericUpDown ctrl, decimal val)
         {

@@ -201,6 +201,50 @@ namespace IxtaLin.Tests
         }
 
         [Fact]
+        public void CapillaryAlignmentClosesOnSaveAndOnCancelOverADamagedFile()
+        {
+            bool closedBySave = false, closedByCancel = false;
+            decimal[] boxes = null;
+            string errorLog = Path.Combine(TestProgram.Dir, "Log", "ErrorLog.txt");
+            using (Dialogs d = new Dialogs { Answer = DialogResult.No })
+            using (FormMain main = ShowMain())
+            {
+                try
+                {
+                    // The shipped alignment holds the whole sensor: Left 0, Top 0, 488 x 8.
+                    File.SetLastWriteTime(AppInfo.FS_Alignment, new DateTime(2000, 1, 1));
+                    d.Handlers.Add(f => Later(f as FormCapillaryAlignment, align =>
+                    {
+                        TestProgram.Get<ToolStripButton>(align, "_ButtonSave").PerformClick();
+                        closedBySave = !align.Visible;
+                        boxes = new[] { "numL", "numT", "numW", "numH" }.Select(n => TestProgram.Get<NumericUpDown>(align, n).Value).ToArray();
+                    }));
+                    TestProgram.Call(main, "capillaryAlignmentToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.True(closedBySave);
+                    Assert.Equal(new decimal[] { 0, 0, 488, 8 }, boxes);
+                    Assert.True(File.GetLastWriteTime(AppInfo.FS_Alignment).Year > 2000);
+
+                    // A file that is not XML is logged; the empty form still closes on Cancel.
+                    File.WriteAllText(AppInfo.FS_Alignment, "not an alignment");
+                    d.Handlers.Clear();
+                    d.Handlers.Add(f => Later(f as FormCapillaryAlignment, align =>
+                    {
+                        TestProgram.Get<ToolStripButton>(align, "_ButtonCancel").PerformClick();
+                        closedByCancel = !align.Visible;
+                    }));
+                    TestProgram.Call(main, "capillaryAlignmentToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Assert.True(closedByCancel);
+                    Assert.True(main.Visible);
+                    Assert.Contains("Could not open capillary alignment file", File.ReadAllText(errorLog));
+                }
+                finally
+                {
+                    File.Copy(Path.Combine(TestProgram.Dir, "IxtaLin.oal"), AppInfo.FS_Alignment, true);
+                }
+            }
+        }
+
+        [Fact]
         public void HardwareIODrivesEachDeviceAndLeavesTheSupplyOff()
         {
             string voltage = null, current = null, syringe = null, stagePos = null;
