@@ -349,6 +349,7 @@ namespace IxtaLin
             {
                 method.TrayName = "";
                 method.DiluentMarkerLot = "";
+                method.CopyPath = "";
                 IxtaLin.MethodClasses.ctrlMethod c = new IxtaLin.MethodClasses.ctrlMethod(method);
                 flowLayoutPanel1.Controls.Add(c);
                 FormMain_Resize(sender, null);

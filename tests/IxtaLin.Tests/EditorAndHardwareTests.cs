@@ -67,6 +67,39 @@ namespace IxtaLin.Tests
         }
 
         [Fact]
+        public void MethodEditorRunWritesItsResultsInTheRunFolderItAsksFor()
+        {
+            string results = TestProgram.NewFolder("editor");
+            using (Dialogs d = new Dialogs())
+            using (FormMain main = ShowMain())
+            {
+                d.Handlers.Add(f => Later(f as FormGetRunInfo, g =>
+                {
+                    TestProgram.Get<TextBox>(g, "textPath").Text = results;
+                    TestProgram.Get<TextBox>(g, "textFolder").Text = "CustomRun";
+                    TestProgram.Call(g, "btnOK_Click", null, EventArgs.Empty);
+                }));
+                d.Handlers.Add(f => Later(f as FormMethodEditor, editor =>
+                {
+                    ctrlTaskSeparation separation = new ctrlTaskSeparation();
+                    separation.SetParams(8000, 1);
+                    TestProgram.Call(editor, "flowLayoutPanel1_DragDrop", TestProgram.Get<FlowLayoutPanel>(editor, "flowLayoutPanel1"), new DragEventArgs(new DataObject(separation), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+                    TestProgram.Call(editor, "btnRun_Click", null, EventArgs.Empty);
+                }));
+                TestProgram.Call(main, "methodEditorToolStripMenuItem_Click", null, EventArgs.Empty);
+                ctrlRunMethod run = TestProgram.Get<ctrlRunMethod>(main, "ctrlRunMethod1");
+                C_Config.CapSN = "123456-01USFS";
+                TestProgram.Call(main, "btnRun_Click", null, EventArgs.Empty);
+                Assert.True(TestProgram.WaitFor(() => TestProgram.Get<FlowLayoutPanel>(main, "flowLayoutPanel1").Controls.Count == 0 && run.Status == TRunStatus.Ready, 30000));
+
+                // <results folder>/<yyyy MM dd>/CustomRun <HH-mm-ss>/ holds the run's raw file.
+                string folder = Directory.GetDirectories(Path.Combine(results, DateTime.Now.ToString("yyyy MM dd"))).Single();
+                Assert.StartsWith("CustomRun ", Path.GetFileName(folder));
+                Assert.Single(Directory.GetFiles(folder, "*.raw"));
+            }
+        }
+
+        [Fact]
         public void SeparationAndConditioningEditorsSaveTheirMethodFiles()
         {
             string sepFile = AppInfo.DefSeparationMethod, condFile = AppInfo.DefConditioningMethod;

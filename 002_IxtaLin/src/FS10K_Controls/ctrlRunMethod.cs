@@ -149,13 +149,12 @@ namespace IxtaLin.FS10K_Controls
                         method = new clsMethod(mthd);
 
                     RunInfo.Clear();
-                    // Only a method with a RunPath that is not talveviod, utility or wash gets
-                    // results paths and a methodPath. The end of the run relies on methodPath to
+                    // Only a method with a RunPath that is not utility or wash gets results
+                    // paths and a methodPath. The end of the run relies on methodPath to
                     // decide whether to write results.
                     if (mthd.MethodType != methodTypes.WASH)
                     {
-                        if (mthd.MethodType == methodTypes.TALVEVIOD ||
-                            mthd.MethodType == methodTypes.UTILITY ||
+                        if (mthd.MethodType == methodTypes.UTILITY ||
                             (mthd.RunPath == null) || (mthd.RunPath == string.Empty))
                             labSampleInfo.Text = "Special Method";
                         else
@@ -554,7 +553,7 @@ namespace IxtaLin.FS10K_Controls
                         progressTask.Value = 100;
                         labTimeTask.Text = "00:00";
                         labTimeMethod.Text = "00:00";
-                        // An empty methodPath marks a wash, talveviod or utility run, or one with
+                        // An empty methodPath marks a wash or utility run, or one with
                         // no RunPath. Nothing is written, reported, copied or emailed for these,
                         // and only the event log entry below is made.
                         if (methodPath != string.Empty)
