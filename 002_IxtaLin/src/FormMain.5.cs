@@ -20,8 +20,9 @@ namespace IxtaLin
         /// <summary>INI section of the software update settings; a test points them at this machine.</summary>
         private const string SectionUpdate = "Software Update";
 
-        // Sample trays: the selected tray (1-based), row ('A'..'H', ' ' for none) and vial (1-based).
-        private int curTray = 1;
+        // Sample trays: the selected tray (1-based, 0 until the first is selected), row ('A'..'H',
+        // ' ' for none) and vial (1-based).
+        private int curTray = 0;
         private char selRow = 'A';
         private int selCol = 1;
         private int editTray;

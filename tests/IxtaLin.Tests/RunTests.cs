@@ -77,6 +77,7 @@ namespace IxtaLin.Tests
             using (Dialogs d = new Dialogs())
             using (FormMain main = NewMain())
             {
+                Assert.Equal("Tray-1", Get<CtrlSelectSample3>(main, "ctrlSelectSample1").TrayName);
                 OpenFileDialog open = Get<OpenFileDialog>(main, "openFileDialog1");
                 SaveFileDialog save = Get<SaveFileDialog>(main, "saveFileDialog1");
                 SelectRow(main, 2);
