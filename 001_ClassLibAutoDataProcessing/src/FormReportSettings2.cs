@@ -273,9 +273,9 @@ namespace ClassLib_AutoDataProcessing
                                 msg += Path.Combine("support", "PROSize File Handler.exe") + Environment.NewLine;
                             }
 
-                            // A picked folder is accepted on the two files being present, in the
-                            // same way as the default folder.
-                            if (found)
+                            // A picked folder is accepted on the two files being present and the
+                            // report application passing correctProSize.
+                            if (found && correctProSize(Path.Combine(defaultPath, "Auto Data Processing.exe")))
                             {
                                 reportApp = Path.Combine(defaultPath, "Auto Data Processing.exe");
                                 dataAnalysisApp = Path.Combine(defaultPath, "support", "PROSize File Handler.exe");
