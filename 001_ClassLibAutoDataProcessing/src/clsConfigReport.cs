@@ -255,7 +255,7 @@ namespace ClassLib_AutoDataProcessing {
 
                 myIniFile.IniWriteValue(sectionName, KeyExportPath, exportPath);
 
-                myIniFile.IniWriteValue(sectionName, KeyTimeOut, defWaitTimeSec.ToString());
+                myIniFile.IniWriteValue(sectionName, KeyTimeOut, waitTimeSec.ToString());
 
 
                 returnStatus = true;

@@ -33,6 +33,7 @@ namespace IxtaLin.Tests
         public void ReportSettingsSavedFromFormAreReadBack()
         {
             NewReportAppFolder();
+            new CIniFile().IniWriteValue("Report Options", "Timeout Time (Sec.)", "60");
             using (FormReportSettings form = new FormReportSettings())
             {
                 form.Show();
@@ -54,6 +55,8 @@ namespace IxtaLin.Tests
             Assert.Equal(new[] { 1, 0, 1, 0, 0, 0, 0, 1, 0 }, clsConfigReport.Instance.ReportOptionVals);
             Assert.True(clsConfigReport.Instance.EnableAutoReport);
             Assert.Equal("/tmp/reports", clsConfigReport.Instance.ExportPath);
+            // The timeout read when the form opened is the one saved.
+            Assert.Equal(60, new CIniFile().IniReadInt("Report Options", "Timeout Time (Sec.)", 0));
         }
 
         [Fact]
