@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 
 namespace IxtaLin
 {
@@ -32,10 +33,9 @@ namespace IxtaLin
 				string secondText = new string(secondChunk);
 
 				int result;
-				// Digit runs compare by value, so "9" sorts before "10"; a run too large for int
-				// makes int.Parse throw.
+				// Digit runs compare by value, so "9" sorts before "10", whatever their length.
 				if (char.IsDigit(firstChunk[0]) && char.IsDigit(secondChunk[0]))
-					result = int.Parse(firstText).CompareTo(int.Parse(secondText));
+					result = CompareDigitRuns(firstChunk, secondChunk);
 				else
 					result = firstText.CompareTo(secondText);
 
@@ -45,6 +45,29 @@ namespace IxtaLin
 			// When all chunks so far are equal, the shorter string sorts first, so "a1" precedes
 			// "a01".
 			return first.Length - second.Length;
+		}
+
+		/// <summary>
+		/// Compares two digit runs by numeric value without limiting their length.
+		/// </summary>
+		private static int CompareDigitRuns(char[] first, char[] second)
+		{
+			int firstStart = 0;
+			while (firstStart < first.Length && char.IsDigit(first[firstStart]) && CharUnicodeInfo.GetDecimalDigitValue(first[firstStart]) == 0)
+				firstStart++;
+			int firstEnd = firstStart;
+			while (firstEnd < first.Length && char.IsDigit(first[firstEnd]))
+				firstEnd++;
+			int secondStart = 0;
+			while (secondStart < second.Length && char.IsDigit(second[secondStart]) && CharUnicodeInfo.GetDecimalDigitValue(second[secondStart]) == 0)
+				secondStart++;
+			int secondEnd = secondStart;
+			while (secondEnd < second.Length && char.IsDigit(second[secondEnd]))
+				secondEnd++;
+			int result = (firstEnd - firstStart).CompareTo(secondEnd - secondStart);
+			for (int i = 0; result == 0 && i < firstEnd - firstStart; i++)
+				result = CharUnicodeInfo.GetDecimalDigitValue(first[firstStart + i]).CompareTo(CharUnicodeInfo.GetDecimalDigitValue(second[secondStart + i]));
+			return result;
 		}
 
 		/// <summary>

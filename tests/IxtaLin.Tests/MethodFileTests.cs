@@ -253,6 +253,10 @@ namespace IxtaLin.Tests
             string[] files = { "Manual 10.pdf", "Manual 9.pdf", "Appendix 2.pdf", "Manual 1.pdf", "Appendix 10.pdf" };
             Array.Sort(files, new AlphanumComparatorFast());
             Assert.Equal(new[] { "Appendix 2.pdf", "Appendix 10.pdf", "Manual 1.pdf", "Manual 9.pdf", "Manual 10.pdf" }, files);
+            // Digit runs too long for an int, such as time stamps, still sort by value.
+            string[] stamps = { "Run 20261214093001.raw", "Run 9.raw", "Run 20261214093000.raw" };
+            Array.Sort(stamps, new AlphanumComparatorFast());
+            Assert.Equal(new[] { "Run 9.raw", "Run 20261214093000.raw", "Run 20261214093001.raw" }, stamps);
         }
     }
 }

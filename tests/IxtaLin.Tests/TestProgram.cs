@@ -24,13 +24,10 @@ namespace IxtaLin.Tests
             using (new Dialogs()) { AppInfo.Initialize(); }
         }
 
-        /// <summary>
-        /// A new empty folder under the temporary folder. Its name holds no digits: the program sorts
-        /// file paths with AlphanumComparatorFast, which takes each run of digits as an int.
-        /// </summary>
+        /// <summary>A new empty folder under the temporary folder.</summary>
         public static string NewFolder(string name)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "ixtalin-" + name + "-" + new string(Guid.NewGuid().ToString("N").Select(c => (char)('a' + Convert.ToInt32(c.ToString(), 16))).ToArray()));
+            string dir = Path.Combine(Path.GetTempPath(), "ixtalin-" + name + "-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             return dir;
         }
