@@ -261,6 +261,7 @@ namespace IxtaLin
             if (frm != null) { if (frm.progressBar1.Value < frm.progressBar1.Maximum) { frm.progressBar1.Value++; } }
             frm.Refresh(); Application.DoEvents();
 
+            capLength = C_Config.capLength;
             InitPaths();
             if (frm != null) { if (frm.progressBar1.Value < frm.progressBar1.Maximum) { frm.progressBar1.Value++; } }
 

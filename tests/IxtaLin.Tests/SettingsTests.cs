@@ -48,6 +48,7 @@ namespace IxtaLin.Tests
         {
             TestProgram.Start();
             string capSN = C_Config.CapSN, dataPath = C_Config.dataPath, host = clsEmail.Instance.Host;
+            int capLength = C_Config.capLength;
             string data = NewFolder();
             // A mail server on this machine, and a port of it that nothing listens on.
             TcpListener server = null;
@@ -63,6 +64,7 @@ namespace IxtaLin.Tests
                     TestProgram.Get<TextBox>(f, "textFirstSixDigitsCapSN").Text = "654321";
                     TestProgram.Get<TextBox>(f, "textSeventhEighthDigitCapSN").Text = "12";
                     TestProgram.Get<ComboBox>(f, "comboEndingCapSN").SelectedItem = "USFS";
+                    TestProgram.Get<ComboBox>(f, "comboCapLen").SelectedIndex = 2;
                     TestProgram.Get<ToolStripButton>(f, "btnSavDevice").PerformClick();
                     TestProgram.Get<TextBox>(f, "textHost").Text = "127.0.0.1";
                     TestProgram.Get<TextBox>(f, "textSender").Text = "ixtalin@localhost";
@@ -97,6 +99,8 @@ namespace IxtaLin.Tests
             clsEmail.Instance.readSettings();
             Assert.Equal(7, ConfigTable.GetParam("Logoff time", 0, 'L'));
             Assert.Equal("654321-12USFS", C_Config.CapSN);
+            // Separation methods are taken from the folder of the capillary length read at start.
+            Assert.Equal(AppInfo.MethodPath + "55cm" + Path.DirectorySeparatorChar, AppInfo.SepMethodPath);
             Assert.Equal(data + Path.DirectorySeparatorChar, C_Config.dataPath);
             Assert.True(C_Config.copyData);
             Assert.Equal(new object[] { "127.0.0.1", port, "ixtalin@localhost" }, new object[] { clsEmail.Instance.Host, clsEmail.Instance.Port, clsEmail.Instance.Sender });
@@ -106,6 +110,7 @@ namespace IxtaLin.Tests
             clsEmail.Instance.setSettings(host, 587, "", "", "", false);
             clsEmail.Instance.writeSettings();
             C_Config.CapSN = capSN;
+            C_Config.capLength = capLength;
             C_Config.dataPath = dataPath;
             C_Config.copyData = false;
             C_Config.WriteConfiguration();
