@@ -137,9 +137,13 @@ namespace IxtaLin.FS10K_Controls.Snapin
 
         public override void StartTimer()
         {
-            // Restarts the X position at zero. The plotted history and the current bounds are
-            // kept.
+            // Restarts the X position at zero and clears the plotted history and the current
+            // bounds.
             this.tick = 0;
+            this.graphCurrentTrend.Plots[0].ClearData();
+            this.maxCurrent = 0;
+            this.minCurrent = 0;
+            this.yAxis1.Range = new NationalInstruments.UI.Range(-1D, 1D);
             this.timer1.Start();
         }
 
@@ -183,8 +187,8 @@ namespace IxtaLin.FS10K_Controls.Snapin
             {
                 maxCurrent = value;
                 // When the new maximum equals the minimum, the top is raised by one so the Y axis
-                // range never has zero width. The bounds start at 0 and are not reset between
-                // runs.
+                // range never has zero width. The bounds start at 0 and are reset at the start of
+                // each run.
                 if (maxCurrent == minCurrent) 
                     maxCurrent++;
 
