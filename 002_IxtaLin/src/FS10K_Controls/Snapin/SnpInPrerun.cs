@@ -93,6 +93,7 @@ namespace IxtaLin.FS10K_Controls.Snapin
         {
             // tick counts seconds since the start and is the trend's X value.
             tick = 0;
+            graphCurrentTrend.Plots[0].ClearData();
             timer1.Start();
         }
 
