@@ -171,6 +171,11 @@ namespace IxtaLin.FS10K_Controls.Snapin
             {
                 // clear all data
                 errorCount = 0;
+                numOfElements = 0;
+                for( int i = 0; i < AppInfo.CapCount; i++ )
+                {
+                    dataLists[i].Clear();
+                }
 
                 if( task != null && task.Alignment != null )
                 {
