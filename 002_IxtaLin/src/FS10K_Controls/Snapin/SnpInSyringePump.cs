@@ -105,6 +105,8 @@ namespace IxtaLin.FS10K_Controls.Snapin
 
         private bool skipResColor;
 
+        private bool bErrorShown;
+
         private string translatedResPressure = "Res.Pressure";
         private string translatedPSI = "PSI";
 
@@ -348,9 +350,12 @@ namespace IxtaLin.FS10K_Controls.Snapin
             }
             catch (Exception exc)
             {
-                // Any failure in reading hardware or redrawing is reported here. The timer keeps
-                // running.
+                // Any failure in reading hardware or redrawing is reported here, one box at a
+                // time. The timer keeps running.
+                if (bErrorShown) return;
+                bErrorShown = true;
                 MessageBox.Show(exc.Message, "SnpInSyringe, Timer1");
+                bErrorShown = false;
             }
         }
 
