@@ -511,7 +511,16 @@ namespace IxtaLin
                                 }
                                 UpdateProgress(msg, perct);
 
-                                _pictureBox.Image = clsCameraConnect.Instance.Camera.GetImage(_MinCtrst, _MaxCtrst, checkFalseColor.Checked);
+                                Image newImg = clsCameraConnect.Instance.Camera.GetImage(_MinCtrst, _MaxCtrst, checkFalseColor.Checked);
+                                this._pictureBox.BeginInvoke((MethodInvoker)delegate()
+                                {
+                                    Image oldImg = _pictureBox.Image;
+                                    _pictureBox.Image = newImg;
+                                    if (oldImg != null && !object.ReferenceEquals(oldImg, newImg))
+                                    {
+                                        oldImg.Dispose();
+                                    }
+                                });
 
                                 elapsedTime = (int)(DateTime.Now - startTS).TotalMilliseconds;
                                 if (this.timeLog != null)
@@ -611,16 +620,28 @@ namespace IxtaLin
 
             if (_BlueSet == true)
             {
-                // Guard so the box updates below do not trigger a camera window change.
-                this.dontResize = true;
-                this.SafeNumAssign(this.numL, _SelBlueBase.Left);
-                this.SafeNumAssign(this.numT, _SelBlueBase.Top);
-                this.SafeNumAssign(this.numW, _SelBlueBase.Width);
-                this.SafeNumAssign(this.numH, _SelBlueBase.Height);
-
-                this.EnableNumCtrls(true);
-                this.dontResize = false;
+                this.SetNumCtrls(_SelBlueBase);
             }
+        }
+
+        private void SetNumCtrls(Rectangle win)
+        {
+            // takes care of cross thread action
+            if (this.InvokeRequired == true)
+            {
+                this.BeginInvoke((MethodInvoker)delegate() { SetNumCtrls(win); });
+                return;
+            } // finished invoking
+
+            // Guard so the box updates below do not trigger a camera window change.
+            this.dontResize = true;
+            this.SafeNumAssign(this.numL, win.Left);
+            this.SafeNumAssign(this.numT, win.Top);
+            this.SafeNumAssign(this.numW, win.Width);
+            this.SafeNumAssign(this.numH, win.Height);
+
+            this.EnableNumCtrls(true);
+            this.dontResize = false;
         }
         
         private void SetSelPix(Rectangle pix)
