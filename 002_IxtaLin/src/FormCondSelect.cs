@@ -240,8 +240,12 @@ namespace IxtaLin
 							Mthd = new clsMethodCond(frmMethod.CondMethod);
 						}
 					}
+					clsMethodCond keep = mthd;
+					mthd = null;
 					GetMethodList ();
 					comboCondMethodFiles.Text = frmMethod.CondMethod.Name;
+					if (keep != null)
+						mthd = keep;
 				}
 				else
 				{
