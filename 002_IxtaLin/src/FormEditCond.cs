@@ -318,8 +318,11 @@ namespace IxtaLin
 			FormEditCond fedit = new FormEditCond(mthdName);
 			// disable all controls except Cancel
 			for (int j = 0; j < fedit.Controls.Count; j++)
-				if (fedit.Controls[j] != fedit.btnCancel)
+				if (fedit.Controls[j] != fedit.panel1)
 					fedit.Controls[j].Enabled = false;
+			for (int j = 0; j < fedit.panel1.Controls.Count; j++)
+				if (fedit.panel1.Controls[j] != fedit.btnCancel)
+					fedit.panel1.Controls[j].Enabled = false;
 			fedit.Show();
 		}
 
@@ -345,6 +348,8 @@ namespace IxtaLin
 					else
 						oldMethod = null;
 				}
+				else if (condMethod == null)
+					condMethod = new clsMethodCond();
 				// DoStep must not have more than three entries, the size of the per-step control
 				// arrays.
 				for (int i = 0; i < condMethod.DoStep.Length; i++)
