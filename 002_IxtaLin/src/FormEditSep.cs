@@ -334,9 +334,12 @@ namespace IxtaLin {
 			FormEditSep frmEDit = new FormEditSep(mthdName);
 			for (int i = 0; i < frmEDit.Controls.Count; i++)
 			{
-				if (frmEDit.Controls[i] != frmEDit.btnCancel)
+				if (frmEDit.Controls[i] != frmEDit.commandPanel_8_LoadSaveCancel)
 					frmEDit.Controls[i].Enabled = false;
 			}
+			frmEDit.btnLoad.Enabled = false;
+			frmEDit.btnSaveAs.Enabled = false;
+			frmEDit.btnSave.Enabled = false;
 			// This is set after the constructor, which would otherwise reset it, and before Show,
 			// so FormEditSep_Load skips re-enabling the gel prime controls.
 			FormEditSep.bShowOnly = true;
@@ -654,19 +657,29 @@ namespace IxtaLin {
 		public bool SaveMthd(string fname)
 		{
 			bool bResult = false;
+			string bak = "";
 
 			try
 			{
 				fileName = fname;
 				string dir = Path.GetDirectoryName(fname);
 				if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
-				if (File.Exists(fname)) File.Delete(fname);
+				if (File.Exists(fname))
+				{
+					string b = fname + ".bak";
+					if (File.Exists(b)) File.Delete(b);
+					File.Move(fname, b);
+					bak = b;
+				}
 
 				if (BuildMethod())
 				{
 					method.Name = Path.GetFileName(fname);
 					if (method.Write(fname))
 					{
+						string oldBak = bak;
+						bak = "";
+						if (oldBak.Length > 0) File.Delete(oldBak);
 						this.Text = "Separation Method: " + Path.GetFileName(fname);
 						bResult = true;
 						clsLog.EventLog("Method", fname + " written.");
@@ -676,18 +689,39 @@ namespace IxtaLin {
 						OldMethod = new clsMethodSep(method);
 					}
 					else
+					{
+						RestoreMthd(fname, bak);
 						MessageBox.Show("Build write error.\nThis method was not saved.");
+					}
 				}
 				else
+				{
+					RestoreMthd(fname, bak);
 					MessageBox.Show("Build method error.\nThis method was not saved.");
+				}
 			}
 			catch (Exception e)
 			{
+				RestoreMthd(fname, bak);
 				MessageBox.Show("Error saving: " + e.Message);
 				clsLog.ErrorLog("Edit Cond.", "Error saving: " + e.Message );
 			}
 
 			return bResult;
+		}
+
+		private void RestoreMthd(string fname, string bak)
+		{
+			try
+			{
+				if (bak.Length == 0 || !File.Exists(bak)) return;
+				if (File.Exists(fname)) File.Delete(fname);
+				File.Move(bak, fname);
+			}
+			catch (Exception ex)
+			{
+				clsLog.ErrorLog("Edit Sep.", "Error restoring: " + ex.Message);
+			}
 		}
 		
 		/// <summary>
