@@ -288,11 +288,12 @@ namespace IxtaLin
         }
         #region Stage
         /// <summary>
-        /// The Windows Forms timer ticks on the UI thread. This wait only matters when the click is
-        /// handled from a message loop nested inside a tick, such as the error message box.
+        /// The Windows Forms timer ticks on the UI thread. When the click is handled from a message
+        /// loop nested inside a tick, such as the error message box, the click is ignored.
         /// </summary>
         private void _StageMoveButton_Click(object sender, EventArgs e)
         {
+            if (timerBusy) { return; }
             timer1.Enabled = false;
             while (timerBusy)
             {
@@ -335,6 +336,7 @@ namespace IxtaLin
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            if (timerBusy) { return; }
             timerBusy = true;
             try
             {
