@@ -281,7 +281,7 @@ namespace IxtaLin
         {
             try
             {
-                string[] lines = Clipboard.GetText().Split('\n');
+                string[] lines = Clipboard.GetText().Replace("\r\n", "\n").Split('\n');
                 int failed = 0;
 
                 // start row, column
