@@ -844,7 +844,7 @@ namespace IxtaLin
 
 			byte val;
 			
-			BinaryReader extFile = new BinaryReader(File.Open(extFileName, FileMode.Open));
+			BinaryReader extFile = new BinaryReader(File.Open(extFileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
 			
 			try
 			{
