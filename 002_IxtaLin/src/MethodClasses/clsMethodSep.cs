@@ -163,7 +163,7 @@ namespace IxtaLin.MethodClasses
         {
             bool OK = false;
             string str;
-            // kV and vacuum pressure are formatted with en-US so the decimal separator is always
+            // kV and the pressures are formatted with en-US so the decimal separator is always
             // '.', whatever the machine culture. Values written with plain ToString() use the
             // current culture.
             CultureInfo cinfo = CultureInfo.CreateSpecificCulture("en-US");
@@ -194,9 +194,9 @@ namespace IxtaLin.MethodClasses
                     IniFile.IniWriteValue(SecGelPrime, KeyGelBarcode, getGel2Barcode);
                 }
                 IniFile.IniWriteValue(SecGelPrime, KeyPrimeToBuf, primeToBuf.ToString());
-                IniFile.IniWriteValue(SecGelPrime, KeyCondPress, fillCondPress.ToString());
+                IniFile.IniWriteValue(SecGelPrime, KeyCondPress, fillCondPress.ToString(cinfo));
                 IniFile.IniWriteValue(SecGelPrime, KeyCondTime, fillCondTime.ToString());
-                IniFile.IniWriteValue(SecGelPrime, KeyGelPress, fillGelPress.ToString());
+                IniFile.IniWriteValue(SecGelPrime, KeyGelPress, fillGelPress.ToString(cinfo));
                 IniFile.IniWriteValue(SecGelPrime, KeyGelTime, fillGelTime.ToString());
 
                 IniFile.IniWriteValue(SecPreRun, KeyEnabled, preRun.ToString());
