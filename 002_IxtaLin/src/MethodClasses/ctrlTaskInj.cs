@@ -155,6 +155,7 @@ namespace IxtaLin.MethodClasses
                         if (prevH != injVolts)
                         {
                             AppInfo.HvSupply.SetVoltage(injVolts);
+                            if (prevH <= 0 && injVolts > 0) AppInfo.HvSupply.TurnOn();
                             prevH = injVolts;
                         }
                     }
