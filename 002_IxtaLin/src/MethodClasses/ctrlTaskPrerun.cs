@@ -183,7 +183,8 @@ namespace IxtaLin.MethodClasses
             }
             catch (Exception ex)
             {
-                // Unlike the injection step, errorMsg is not set here.
+                // As in the injection step, errorMsg is set here.
+                errorMsg = ex.Message;
                 clsLog.ErrorLog("Exception", "Task [" + taskName + "] " + ex.Message);
             }
             finally
