@@ -91,6 +91,17 @@ namespace IxtaLin.Tests
             Assert.Equal(4, AppInfo.Stage.GetHoldingTray());
             Assert.Equal(TTaskStatus.Complete, TestProgram.Get<TTaskStatus>(stage, "status"));
             Assert.Equal(FS10K_StagePositions.Tray4C, C_Config.lastPos);
+
+            // A move that outlasts the task's timeout fails the task.
+            AppInfo.Stage.SimTime = 200;
+            stage.TimeoutSecs = 1;
+            stage.SetParams(FS10K_StagePositions.Tray4D);
+            Thread thread = new Thread(stage.Run);
+            thread.Start();
+            Assert.True(TestProgram.WaitFor(() => !thread.IsAlive, 10000));
+            AppInfo.Stage.SimDone();
+            Assert.Equal("Stage position (Tray4D) move timed out.", stage.ErrorMsg);
+            Assert.Equal(TTaskStatus.Error, TestProgram.Get<TTaskStatus>(stage, "status"));
         }
 
         [Fact]

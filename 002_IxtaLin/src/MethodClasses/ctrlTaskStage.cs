@@ -124,6 +124,7 @@ namespace IxtaLin.MethodClasses
 					if (stageStatus != TStageStatus.Busy) { finished = true; }
 					else { System.Threading.Thread.Sleep(200); }
 				}
+				if (!finished) { throw new System.Exception("Stage position (" + position.ToString() + ") move timed out."); }
 
 				if (stageStatus == TStageStatus.Fault) 
 				{ string errorMsg = AppInfo.Stage.LastErrorMsg; errorMsg = errorMsg.Replace("!", "");
