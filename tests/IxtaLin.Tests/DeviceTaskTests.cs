@@ -138,5 +138,22 @@ namespace IxtaLin.Tests
             Assert.Equal(TValveStat.Closed, AppInfo.ValveWaste.ValveStat);
             Assert.Equal(TTaskStatus.Complete, TestProgram.Get<TTaskStatus>(inj, "status"));
         }
+
+        [Fact]
+        public void VacuumInjectionThatCannotReachItsVacuumFailsWithTheReservoirVentedAndTheSyringeEmpty()
+        {
+            TestProgram.Start();
+            // A full stroke of 10 uL pulls the simulated reservoir down to -2 PSI only.
+            C_Config.srngVolume = 10;
+            ctrlVacInj vacuum = new ctrlVacInj();
+            vacuum.SetParams(1, -3);
+            Thread thread = new Thread(vacuum.Run);
+            thread.Start();
+            Assert.True(TestProgram.WaitFor(() => !thread.IsAlive, 20000));
+            Assert.Equal("Syring pump failed to reach vac: -3", vacuum.ErrorMsg);
+            Assert.Equal(TValveStat.Open, AppInfo.ValveResVent.ValveStat);
+            Assert.Equal(0, AppInfo.SyringePump.SyringePos);
+            TestProgram.Start();
+        }
     }
 }

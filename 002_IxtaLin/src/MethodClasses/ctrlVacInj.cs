@@ -124,8 +124,8 @@ namespace IxtaLin.MethodClasses
 
 
         /// <summary>
-        /// Estimate from the current syringe position. E.g. position 5000, empty rate 500, vacuum
-        /// rate 250, injTime 10: 10000 + (20000 + 20) + 10000 + 1000 = 41020 ms.
+        /// Estimate from the current syringe position and the full stroke. E.g. position 5000, syringe
+        /// volume 10000, empty rate 500, vacuum rate 250, injTime 10: 10000 + (40000 + 20) + 10000 + 1000 = 61020 ms.
         /// </summary>
         private int CalcTime_ms()
         {
@@ -140,7 +140,7 @@ namespace IxtaLin.MethodClasses
             empty_ms = (int)((presetPos / emptyrate) * 1000);
             // time in ms to pull the vacuum
             
-            pressure_time = (int)((presetPos / (double)startRate) * 1000) + 20;
+            pressure_time = (int)((syringeVolume_uL / (double)startRate) * 1000) + 20;
 
 
 
@@ -393,7 +393,8 @@ namespace IxtaLin.MethodClasses
                     AppInfo.SyringePump.Stop();
                     flagCancel = true;
                     // The catch in Run takes over from here, so the vent and pump reset steps in
-                    // Run do not run after this throw.
+                    // Run do not run after this throw; they are done here instead.
+                    VentAndResetSyringe();
                     throw new Exception("Syring pump failed to reach vac: " + injPressure.ToString());
 
                 }
@@ -408,6 +409,12 @@ namespace IxtaLin.MethodClasses
 
             AppInfo.SyringePump.Stop();
 
+            if (!flagPressRampComplete && !flagCancel)
+            {
+                VentAndResetSyringe();
+                throw new Exception("Syring pump failed to reach vac: " + injPressure.ToString());
+            }
+
             if (flagCancel)
             {
                 // A cancelled injection stores the whole seconds actually spent in the loop as
@@ -416,6 +423,16 @@ namespace IxtaLin.MethodClasses
             }
 
         } // inject
+
+        // open the vent and return the syringe to 0 before an injection error is raised
+        private void VentAndResetSyringe()
+        {
+            AppInfo.ValveResVent.ValveOpen();
+            Thread.Sleep(50);
+            AppInfo.SyringePump.SetFlowRate(C_Config.emptyResRate);
+            AppInfo.SyringePump.SetSyringPos(0);
+            WaitForSyringe();
+        }
 
         // wait while the syringe pump is busy
         private void WaitForSyringe()
