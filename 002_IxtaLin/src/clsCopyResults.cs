@@ -37,6 +37,7 @@ namespace IxtaLin
             frm.progressBar1.Style = ProgressBarStyle.Marquee;
             frm.SetTitle("Please Wait");
             frm.SetMessage("Copying results");
+            frm.Show();
             // The flags are shared fields, reset at the start of every call.
             success = false;
             abort = false;
@@ -68,10 +69,13 @@ namespace IxtaLin
                     {
                         errorMsg = "User Aborted";
                         abort = true;
+                        success = false;
+                        return success;
                     }
                     if (Directory.Exists(file))
                     {
-                        copyDirectory(file, Dst + Path.GetFileName(file));
+                        if (!mcopyDirectory(file, Dst + Path.GetFileName(file)))
+                            return success;
                     }
                     else
                     {
