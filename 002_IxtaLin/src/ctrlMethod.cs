@@ -110,8 +110,8 @@ namespace IxtaLin.MethodClasses
 			this.HeaderForeColor = clsColorConverter.GetForeColor(color);
 
             invertButtonImageColor(color);
-			btnMethodView.ForeColor = clsColorConverter.GetForeColor(color);
-			btnEditNotes.ForeColor = clsColorConverter.GetForeColor(color);
+			if (btnMethodView != null) btnMethodView.ForeColor = clsColorConverter.GetForeColor(color);
+			if (btnEditNotes != null) btnEditNotes.ForeColor = clsColorConverter.GetForeColor(color);
 		}
 
         /// <summary>
@@ -135,8 +135,8 @@ namespace IxtaLin.MethodClasses
 
 					invertButtonImageColor(Tray1MethodColor);
 
-					btnMethodView.ForeColor = clsColorConverter.GetForeColor(Tray1MethodColor);
-					btnEditNotes.ForeColor = clsColorConverter.GetForeColor(Tray1MethodColor);
+					if (btnMethodView != null) btnMethodView.ForeColor = clsColorConverter.GetForeColor(Tray1MethodColor);
+					if (btnEditNotes != null) btnEditNotes.ForeColor = clsColorConverter.GetForeColor(Tray1MethodColor);
 					break;
 				case FS10K_StagePositions.Tray5A:
 				case FS10K_StagePositions.Tray5B:
@@ -151,8 +151,8 @@ namespace IxtaLin.MethodClasses
 
 					invertButtonImageColor(Tray2MethodColor);
 
-					btnMethodView.ForeColor = clsColorConverter.GetForeColor(Tray2MethodColor);
-					btnEditNotes.ForeColor = clsColorConverter.GetForeColor(Tray2MethodColor);
+					if (btnMethodView != null) btnMethodView.ForeColor = clsColorConverter.GetForeColor(Tray2MethodColor);
+					if (btnEditNotes != null) btnEditNotes.ForeColor = clsColorConverter.GetForeColor(Tray2MethodColor);
 					break;
 				case FS10K_StagePositions.Tray6A:
 				case FS10K_StagePositions.Tray6B:
@@ -167,8 +167,8 @@ namespace IxtaLin.MethodClasses
 
 					invertButtonImageColor(Tray3MethodColor);
 
-					btnMethodView.ForeColor = clsColorConverter.GetForeColor(Tray3MethodColor);
-					btnEditNotes.ForeColor = clsColorConverter.GetForeColor(Tray3MethodColor);
+					if (btnMethodView != null) btnMethodView.ForeColor = clsColorConverter.GetForeColor(Tray3MethodColor);
+					if (btnEditNotes != null) btnEditNotes.ForeColor = clsColorConverter.GetForeColor(Tray3MethodColor);
 					break;
 			}
 		}
