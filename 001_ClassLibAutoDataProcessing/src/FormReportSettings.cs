@@ -188,7 +188,7 @@ namespace ClassLib_AutoDataProcessing {
                                 correctFiles = false;
                                 messageString = messageString + Path.Combine("support", "PROSize File Handler.exe") + Environment.NewLine;
                             }
-                            if (correctFiles) {
+                            if (correctFiles && correctProSize(Path.Combine(path, "Auto Data Processing.exe"))) {
                                 iniFile.IniWriteValue(sectionReportOptions, keyReportApp, Path.Combine(path, "Auto Data Processing.exe"));
                                 iniFile.IniWriteValue(sectionGeneral, keyPROSizeLocation, Path.Combine(Path.Combine(path, "support"), "PROSize File Handler.exe"));
 
