@@ -273,7 +273,6 @@ namespace IxtaLin
 
             capCount = C_Config.numberOfCaps;
             HW_Version = C_Config._DeviceName;
-            capLength = C_Config.capLength;
             ClassLib_Utilities.clsLotNumMask.Instance.Read(LotNumRulesPath);
 
 
