@@ -295,10 +295,6 @@ namespace IxtaLin
         {
             if (timerBusy) { return; }
             timer1.Enabled = false;
-            while (timerBusy)
-            {
-                Application.DoEvents();
-            }
             int selIdx = listBoxStage.SelectedIndex;
             if (selIdx >= 0 && mStagePosIdx[selIdx] < AppInfo.Stage.PosNames.Length)
             {
