@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using AATI.Utility.Files;
 using ClassLib_HW;
 using IxtaLin.MethodClasses;
@@ -96,12 +97,24 @@ namespace IxtaLin.Tests
             AppInfo.Stage.SimTime = 200;
             stage.TimeoutSecs = 1;
             stage.SetParams(FS10K_StagePositions.Tray4D);
+            // The run screen shows the task's stage panel, which the task's thread changes only through the panel's own thread.
+            Form screen = new Form();
+            Control panel = TestProgram.Get<Control>(stage, "snapin");
+            Label timeout = TestProgram.Get<Label>(panel, "labTimeout");
+            screen.Controls.Add(panel);
+            screen.Show();
             Thread thread = new Thread(stage.Run);
             thread.Start();
-            Assert.True(TestProgram.WaitFor(() => !thread.IsAlive, 10000));
+            Assert.True(TestProgram.WaitFor(() => !thread.IsAlive && timeout.Visible, 10000));
             AppInfo.Stage.SimDone();
             Assert.Equal("Stage position (Tray4D) move timed out.", stage.ErrorMsg);
             Assert.Equal(TTaskStatus.Error, TestProgram.Get<TTaskStatus>(stage, "status"));
+
+            // Tried again, the move clears the timeout shown on the panel.
+            stage.TimeoutSecs = 20;
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try { Run(stage, () => !timeout.Visible); }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; screen.Close(); }
         }
 
         [Fact]

@@ -205,7 +205,6 @@ namespace IxtaLin.FS10K_Controls.Snapin
 
         public void SetPosition(FS10K_StagePositions pos)
         {
-            labTimeout.Visible = false;
             // Callers may be on another thread, so the call is re-posted to the UI thread before
             // touching controls or starting timers.
             if (InvokeRequired)
@@ -217,6 +216,7 @@ namespace IxtaLin.FS10K_Controls.Snapin
                 return;
             }
 
+            labTimeout.Visible = false;
             label2.Text = "To: " + AppInfo.StageNames[(int)pos];
 
 
