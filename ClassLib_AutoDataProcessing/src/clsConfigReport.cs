@@ -93,6 +93,9 @@ namespace ClassLib_AutoDataProcessing {
         private bool useCalFile = false;
         private string pathCalFile = string.Empty;
         private string errorMsg = string.Empty;
+        // Set by ReadSettingsXML and cleared by ReadSettings: a caller's settings are not replaced
+        // by the INI's before a run.
+        private bool settingsFromCaller = false;
 
         private const int WaitTime = 500;           // 500 milliseconds
         private const int defWaitTimeSec = 300;     // Default: 300 seconds
@@ -187,6 +190,7 @@ namespace ClassLib_AutoDataProcessing {
                 // This is integer division, so 60 s gives 120 polls and 1 s gives 2.
                 waitCount = waitTimeSec * 1000 / WaitTime;
 
+                settingsFromCaller = false;
                 returnStatus = true;
             }
             catch (Exception ex) {
@@ -224,6 +228,7 @@ namespace ClassLib_AutoDataProcessing {
                     reportOptionVals[i] = reportSettings[i];
                 }
 
+                settingsFromCaller = true;
                 returnStatus = true;
             }
             catch (Exception ex) {
@@ -354,10 +359,13 @@ namespace ClassLib_AutoDataProcessing {
             errorMsg = "";
             try {
                 if (File.Exists(ReportApp) == true) {
-                    // Reloads the INI settings before every run. This replaces in-memory option,
-                    // plugin and path values, and resets waitCount so each run gets the full
-                    // timeout.
-                    ReadSettings();
+                    // Reloads the INI settings before every run, unless a caller handed them in
+                    // through ReadSettingsXML. This replaces in-memory option, plugin and path
+                    // values. Either way waitCount is reset so each run gets the full timeout.
+                    if (settingsFromCaller)
+                        waitCount = waitTimeSec * 1000 / WaitTime;
+                    else
+                        ReadSettings();
 
 
                     System.Diagnostics.Process myProcess = new System.Diagnostics.Process();

@@ -88,7 +88,17 @@ namespace IxtaLin.Tests
                 Assert.Equal(2, plugins.Count);
                 Assert.True(plugins.Single(p => p.pluginName == "Sizing").enabled);
                 Assert.False(plugins.Single(p => p.pluginName == "Ladder").enabled);
+
+                // The report is made with what the form handed on, not with the INI's settings.
+                string raw = Path.Combine(dir, "handed.raw");
+                File.WriteAllText(raw, "data");
+                Assert.True(clsConfigReport.Instance.DoReport(raw, "tester"));
+                string[] log = File.ReadAllLines(Directory.GetFiles(Path.Combine(dir, "Error Log"), "handed_*.log").Single());
+                Assert.Contains("Option smear table = 1", log);
+                Assert.Contains("Option Sizing = 1", log);
+                Assert.Contains("Option export path = /tmp/export", log);
             }
+            Assert.True(clsConfigReport.Instance.ReadSettings());
         }
 
         [Fact]

@@ -205,7 +205,9 @@ namespace IxtaLin.Tests
                 Assert.Equal(C_Config.dataPath, dataPath);
 
                 // The next start: nothing in memory until the main window loads the settings.
-                clsConfigReport.Instance.ReadSettingsXML(false, C_Config.reportApp, "", 60, new int[9]);
+                clsConfigReport.Instance.EnableAutoReport = false;
+                Array.Clear(clsConfigReport.Instance.ReportOptionVals, 0, clsConfigReport.Instance.ReportOptionVals.Length);
+                clsConfigReport.Instance.ExportPath = "";
                 main.Show();
                 Assert.True(clsConfigReport.Instance.EnableAutoReport);
                 // The run's report: the report application's stand-in logs the options it was handed.
