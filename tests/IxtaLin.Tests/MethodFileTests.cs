@@ -97,6 +97,7 @@ namespace IxtaLin.Tests
                 cond.pumpToRow[i] = (char)('B' + i);
             }
             cond.Tasks.Add(Task<ctrlTaskStage>(0, t => t.SetParams(FS10K_StagePositions.Tray2A)));
+            cond.Tasks.Add(Task<ctrlTaskPrime>(0, t => t.SetParams(150, 120, 3, 4)));
             cond.Tasks.Add(Task<ctrlTaskSyringePump>(0, t => t.SetParams(300, 250, 200, 20, 1, clsPumpCommands.Condition, false, false)));
 
             Assert.True(cond.Write(file));

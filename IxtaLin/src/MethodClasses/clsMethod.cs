@@ -587,6 +587,13 @@ namespace IxtaLin.MethodClasses
             {
                 pIni.IniWriteValue(section, "Move to", ((ctrlTaskStage)tasks[taskIdx]).Position.ToString());
             }
+            else if (tasks[taskIdx].GetType() == typeof(ctrlTaskPrime))
+            {
+                pIni.IniWriteValue(section, "EmptyRate", ((ctrlTaskPrime)tasks[taskIdx]).EmptyRate.ToString());
+                pIni.IniWriteValue(section, "FillRate", ((ctrlTaskPrime)tasks[taskIdx]).FillRate.ToString());
+                pIni.IniWriteValue(section, "Cycles", ((ctrlTaskPrime)tasks[taskIdx]).Cycles.ToString());
+                pIni.IniWriteValue(section, "Solution", ((ctrlTaskPrime)tasks[taskIdx]).Solution.ToString());
+            }
         }
 
         /// <summary>
@@ -635,6 +642,13 @@ namespace IxtaLin.MethodClasses
                         ((ctrlTaskPrerun)task).SetParams((int)(d * 1000.0), time);
                         break;
                     case TTaskTypes.Pumping:
+                        // A prime step is also named Pumping, and only it has a "Cycles" key.
+                        if (pIni.IniReadStr(section, "Cycles", "").Length > 0)
+                        {
+                            task = (ctrlTaskBase)new ctrlTaskPrime();
+                            ((ctrlTaskPrime)task).SetParams(pIni.IniReadInt(section, "EmptyRate", 0), pIni.IniReadInt(section, "FillRate", 0), pIni.IniReadInt(section, "Cycles", 0), pIni.IniReadInt(section, "Solution", 0));
+                            break;
+                        }
                         int emptyResRate = pIni.IniReadInt(section, "EmptyResRate", 0);
                         int fillResRate = pIni.IniReadInt(section, "FillResRate", 0);
                         int fillCapRate = pIni.IniReadInt(section, "FillCapRate", 0);
